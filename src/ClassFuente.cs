@@ -6,7 +6,7 @@ using alleTia.clases;
 using DevExpress.XtraTreeList.Nodes;
 using System.Management;
 
-namespace alleTia
+namespace alleTia.clases
 {
     /// <summary>
     /// Classifies a path or name into a TipoAudio and an icon index, and optionally reads the

@@ -8,7 +8,7 @@ namespace alleTia
     /// </summary>
     public class ListaDobleClickEventArgs:EventArgs
     {
-        public ListaDobleClickEventArgs(clases.TipoReproduccion archivo, int index) {
+        public ListaDobleClickEventArgs(clases.TipoReproduccion archivo, int index = -1) {
             this.Archivo = archivo;
             this.Index = index;
         }

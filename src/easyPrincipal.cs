@@ -470,7 +470,7 @@ namespace alleTia
             list2.BorrarTodosLosEventos();
         }
 
-        private void onRetirarLista2(object sender, alleTia.clases.EventoOnAirEventArgs e)
+        private void onRetirarLista2(object sender, EventoOnAirEventArgs e)
         {
             
             list2.RetirarItemXClave(e.Clave);
@@ -1091,7 +1091,7 @@ namespace alleTia
         private void onCambioListaCeleste(object sender, ListaCelesteEventArgs e)
         {
             //aquí mandamos hacia todos los demás buscadores
-            if (clases.datos.isArtistico(e.Cancion))
+            if (datos.isArtistico(e.Cancion))
             {
                 return;
             }

@@ -63,7 +63,7 @@ namespace alleTia.clases
             {
                 if (sacadorDeRojos != null)
                 {
-                    sacadorDeRojos(null, new SacaRojoEventArgs(list, SubirBiblioteca: true));
+                    sacadorDeRojos(null, new SacaRojoEventArgs(list, true));
                 }
                 if (sacadorDeCelestes != null)
                 {
@@ -103,7 +103,7 @@ namespace alleTia.clases
             list = borrarYaReproducidos_FromLista(Fuente, list);
             if (sacadorDeRojos != null)
             {
-                sacadorDeRojos(null, new SacaRojoEventArgs(list, SubirBiblioteca: true));
+                sacadorDeRojos(null, new SacaRojoEventArgs(list, true));
             }
             if (sacadorDeCelestes != null)
             {
