@@ -1,0 +1,29 @@
+// Stand-in for DevExpress XtraForm, XtraUserControl and XtraMessageBox (DevExpress.XtraEditors),
+// built on System.Windows.Forms Form, UserControl and MessageBox.
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+        readonly UserLookAndFeel lookAndFeel;
+        public XtraForm() { lookAndFeel = new UserLookAndFeel(this); }
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+    }
+
+    public class XtraUserControl : UserControl { }
+
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+    }
+}
