@@ -4,6 +4,7 @@ using System.Management;
 using System.Windows.Forms;
 using System.IO;
 using TagLib;
+using File = System.IO.File;
 
 namespace alleTia.clases
 {
