@@ -156,7 +156,7 @@ namespace alleTia
                 checkCarpetasDeTrabajo();
                 // A missing alleTia.mp3 skips the screen setup below; Load then reports it and
                 // closes.
-                _saleCancelando = activador.faltaAlleTiaMp3();
+                _saleCancelando = _saleCancelando || activador.faltaAlleTiaMp3();
                 
                 if (!_saleCancelando)
                 {
@@ -400,13 +400,19 @@ namespace alleTia
         }
 
         /// <summary>
-        /// Today's tandas are reread from the new folder and the watcher is restarted on it.
+        /// The coming tandas are reread from the new folder and shown, and the watcher is restarted
+        /// on it.
         /// </summary>
         private void onNuevoOrigenDeTandas(object sender, EventArgs e)
         {
-            ucTandas1.LoadArchivosdeTandas(datos.Now.Date);
+            ucTandas1.revisarTandas();
             ucTandas1.initObservador();
             log.writeLine("Nuevo origen de Tandas " + alleTia.Properties.Settings.Default.folderTandas, LogType.Info);
+        }
+
+        private void onCambiarCompresorAudio(object sender, CompresorAudioEventArgs e)
+        {
+            alleTia.clases.ProcesadoresClass.UpdateCompresor(e.Encendido, e.indexPreset);
         }
 
         private void loadTandas()
@@ -495,6 +501,7 @@ namespace alleTia
                     break;
                 case 2:
                     config1.NuevoOrigenDeTandas += new EventHandler<EventArgs>(onNuevoOrigenDeTandas);
+                    config1.CambiarCompresorAudio += new EventHandler<CompresorAudioEventArgs>(onCambiarCompresorAudio);
                     break;
                 case 3:
                     StreamingClass.NotificacionEvent += new EventHandler<EventArgs>(onNotificacionEvent);
@@ -3167,7 +3174,7 @@ namespace alleTia
                 {
                     Properties.Settings.Default.proComprIndex = 3;//normal;
                 }
-                alleTia.clases.ProcesadoresClass.UpdateDamp(Properties.Settings.Default.proComprON, Properties.Settings.Default.proComprIndex);
+                alleTia.clases.ProcesadoresClass.UpdateCompresor(Properties.Settings.Default.proComprON, Properties.Settings.Default.proComprIndex);
 
             }
 
