@@ -348,6 +348,7 @@ namespace alleTia
                 datos.Mensaje("No se pudo cargar un elemento del sistema (alletia.mp3 no se encontró). alleTia se cerrará.\r\nContactese con el servicio técnico de alleTia.\r\nEmail: soporte@support.example");
                 log.writeLine("falta alletia.mp3", LogType.Error);
                 this.Close();
+                return;
             }
             SplashNotificacion("Cargando Lista Roja...", "", "");
             rojos.initListaRoja();

@@ -10,6 +10,12 @@ namespace DevExpress.XtraEditors
         readonly UserLookAndFeel lookAndFeel;
         public XtraForm() { lookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+
+        // A form closed during its Load is never shown (Mono's Form would still raise Shown).
+        protected override void OnShown(System.EventArgs e)
+        {
+            if (!IsDisposed && !Disposing) base.OnShown(e);
+        }
     }
 
     public class XtraUserControl : UserControl { }
