@@ -719,6 +719,7 @@ namespace DevExpress.XtraEditors
         readonly RepositoryItemTrackBar properties;
         int? pending;
         int initCount;
+        bool applying;
         string toolTip;
         SuperToolTip superTip;
         ToolTip valueTip;
@@ -729,7 +730,7 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             // Mono's TrackBar raises these events without calling the virtual On* methods.
-            ValueChanged += (s, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+            ValueChanged += (s, e) => { if (!applying) EditValueChanged?.Invoke(this, EventArgs.Empty); };
             Scroll += (s, e) => ShowValueTip();
             properties.PropertiesChanged += (s, e) => ApplyProperties();
             ApplyProperties();
@@ -747,8 +748,11 @@ namespace DevExpress.XtraEditors
             Orientation = properties.Orientation;
             TickStyle = properties.TickStyle;
             TickFrequency = Math.Max(1, properties.TickFrequency);
+            // The value set while loading is applied without raising EditValueChanged.
+            applying = true;
             SetRange(Math.Min(properties.Minimum, properties.Maximum), Math.Max(properties.Minimum, properties.Maximum));
             Value = v;
+            applying = false;
         }
 
         public new int Value
