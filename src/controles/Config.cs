@@ -149,6 +149,7 @@ namespace alleTia.controles
         {
             split.Panel2.Controls.Clear();
             alleTia.controles.Configurar.configProcesadores configCompresor = new Configurar.configProcesadores() { Dock = DockStyle.Fill };
+            configCompresor.CambiarCompresor += new EventHandler<CompresorAudioEventArgs>(onCambiarCompresor);
             split.Panel2.Controls.Add(configCompresor);
             mostrandoConfigGeneral = false;
         }

@@ -376,6 +376,7 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItemSpinEdit properties;
         decimal? pending;
+        bool applying;
 
         public SpinEdit() : this(new RepositoryItemSpinEdit()) { }
 
@@ -403,7 +404,10 @@ namespace DevExpress.XtraEditors
             ReadOnly = properties.ReadOnly;
             InterceptArrowKeys = !properties.ReadOnly;
             EditorHelper.ApplyAppearance(this, properties.Appearance);
+            // The value set while loading is applied without raising EditValueChanged.
+            applying = true;
             Value = v;
+            applying = false;
         }
 
         int Places()
@@ -436,7 +440,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!applying) EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 
