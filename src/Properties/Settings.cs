@@ -219,11 +219,11 @@ namespace alleTia.Properties
         public string YahooWCode { get { return ((string)(this["YahooWCode"])); } set { this["YahooWCode"] = value; } }
 
         // Exportación TXT/RDS (nombres en folderDatos) y subida por FTP.
-        [UserScopedSetting, DefaultSettingValue("currentSong.txt")]
+        [UserScopedSetting, DefaultSettingValue("cancionActual.txt")]
         public string currentSongFile { get { return ((string)(this["currentSongFile"])); } set { this["currentSongFile"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("nextSong.txt")]
+        [UserScopedSetting, DefaultSettingValue("cancionSiguiente.txt")]
         public string nextSongFile { get { return ((string)(this["nextSongFile"])); } set { this["nextSongFile"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("histoSongs.txt")]
+        [UserScopedSetting, DefaultSettingValue("histo.txt")]
         public string histoSongFile { get { return ((string)(this["histoSongFile"])); } set { this["histoSongFile"] = value; } }
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool histo_solonombre { get { return ((bool)(this["histo_solonombre"])); } set { this["histo_solonombre"] = value; } }
@@ -261,11 +261,11 @@ namespace alleTia.Properties
         public bool ftpSubirHisto { get { return ((bool)(this["ftpSubirHisto"])); } set { this["ftpSubirHisto"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool ftpSubirImagen { get { return ((bool)(this["ftpSubirImagen"])); } set { this["ftpSubirImagen"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("currentSong.txt")]
+        [UserScopedSetting, DefaultSettingValue("cancionActual.txt")]
         public string ftpActual { get { return ((string)(this["ftpActual"])); } set { this["ftpActual"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("nextSong.txt")]
+        [UserScopedSetting, DefaultSettingValue("cancionSiguiente.txt")]
         public string ftpSiguiente { get { return ((string)(this["ftpSiguiente"])); } set { this["ftpSiguiente"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("histoSongs.txt")]
+        [UserScopedSetting, DefaultSettingValue("histo.txt")]
         public string ftpHisto { get { return ((string)(this["ftpHisto"])); } set { this["ftpHisto"] = value; } }
         [UserScopedSetting, DefaultSettingValue(".jpg")]
         public string CoverImagenExtension { get { return ((string)(this["CoverImagenExtension"])); } set { this["CoverImagenExtension"] = value; } }

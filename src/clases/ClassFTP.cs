@@ -74,7 +74,7 @@ namespace alleTia.clases
                 string username = Settings.Default.ftpUsuario;
                 string password = Settings.Default.ftpClave;
 
-                string path = Settings.Default.currentSongFile;
+                string path = Path.Combine(Settings.Default.folderDatos, Settings.Default.currentSongFile);
 
                 string nombre = Settings.Default.ftpActual;
 
@@ -218,7 +218,7 @@ namespace alleTia.clases
             //rutas corregidas para evitar el error del ipod.
             if (Settings.Default.ftpSubirActual)
             {
-                string path = Settings.Default.currentSongFile;
+                string path = Path.Combine(Settings.Default.folderDatos, Settings.Default.currentSongFile);
                 string nombre = Settings.Default.ftpActual;
 
                 if (File.Exists(path))
@@ -247,7 +247,7 @@ namespace alleTia.clases
         {
             if (Settings.Default.ftpSubirSiguiente)
             {
-                string path = Settings.Default.nextSongFile;
+                string path = Path.Combine(Settings.Default.folderDatos, Settings.Default.nextSongFile);
                 string nombre = Settings.Default.ftpSiguiente;
 
                 if (File.Exists(path))
@@ -282,7 +282,7 @@ namespace alleTia.clases
         {
             if (Settings.Default.ftpSubirHisto)
             {
-                string path = Settings.Default.histoSongFile;
+                string path = Path.Combine(Settings.Default.folderDatos, Settings.Default.histoSongFile);
                 string nombre = Settings.Default.ftpHisto;
 
                 if (File.Exists(path))

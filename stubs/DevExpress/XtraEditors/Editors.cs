@@ -398,14 +398,14 @@ namespace DevExpress.XtraEditors
             if (min == 0 && max == 0) { min = -999999999m; max = 999999999m; }
             decimal v = pending ?? base.Value;
             pending = null;
+            // Applying the range and the value set while loading raises no EditValueChanged.
+            applying = true;
             Minimum = Math.Min(min, max);
             Maximum = Math.Max(min, max);
             DecimalPlaces = Places();
             ReadOnly = properties.ReadOnly;
             InterceptArrowKeys = !properties.ReadOnly;
             EditorHelper.ApplyAppearance(this, properties.Appearance);
-            // The value set while loading is applied without raising EditValueChanged.
-            applying = true;
             Value = v;
             applying = false;
         }
