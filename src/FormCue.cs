@@ -109,8 +109,9 @@ namespace alleTia
             vuIzquierda.Value = Math.Min(Math.Max(izquierda, 0), vuIzquierda.Maximum);
             vuDerecha.Value = Math.Min(Math.Max(derecha, 0), vuDerecha.Maximum);
 
-            // getPosicion da 0 cuando no está sonando: en pausa se deja la última posición.
-            if (_pausado || _arrastrando) return;
+            // getPosicion da 0 cuando no está sonando: en pausa se deja la última posición. Una
+            // radio (http) no tiene largo, así que no tiene posición.
+            if (_pausado || _arrastrando || _archivo.StartsWith("http", StringComparison.OrdinalIgnoreCase)) return;
             int posicion;
             BassInterface.getPosicion(out posicion);
             posicion = Math.Min(Math.Max(posicion, 0), 100);
