@@ -437,23 +437,23 @@ namespace alleTia.controles
                     // Placeholder texts left by other actions ("HTH…", "Satelite…", "Pisar…") are
                     // cleared, so they are not kept as a file path.
                     if (textFuente.Text.StartsWith("HTH") || textFuente.Text.StartsWith("Satelite") || textFuente.Text.StartsWith("Pisar"))
-                        textFuente.Text = "";
+                        ev.Archivo = "";
                     else
                         textFuente.Text = ev.Archivo;
                     lblHelp.Text = "emite un audio, o un audio al azar de una carpeta o lista";
                     break;
                 case 1:
-                    textFuente.Text = "HTH - Hora";
+                    ev.Archivo = "HTH - Hora";
                     ev.Tipo = EventoAccion.Hora;
                     lblHelp.Text = "este evento emite la hora como separador";
                     break;
                 case 2:
-                    textFuente.Text = "HTH - Temperatura";
+                    ev.Archivo = "HTH - Temperatura";
                     ev.Tipo = EventoAccion.Temperatura;
                     lblHelp.Text = "este evento emite la temperatura como separador";
                     break;
                 case 3:
-                    textFuente.Text = "HTH - Humedad";
+                    ev.Archivo = "HTH - Humedad";
                     ev.Tipo = EventoAccion.Humedad;
                     lblHelp.Text = "este evento emite la humedad como separador";
                     break;

@@ -649,6 +649,10 @@ namespace alleTia.controles
       this.grid.DataSource = this.dt;
       this.gridView1.RefreshData();
 
+      // As for events: timerExpira may have stopped itself on an empty list.
+      if (Settings.Default.expiraTanda)
+        this.timerExpira.Start();
+
       if (_hayAvisos)
         if (MostrarOcultarLista != null)
         {

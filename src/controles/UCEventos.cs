@@ -330,7 +330,7 @@ namespace alleTia.controles
             string grupo = null;
             if (this.comboFiltro.Text != "Todos") { grupo = this.comboFiltro.Text; }
             EvEditorForm myForm = new EvEditorForm(null, datos.Now, getGrupos(),grupo);
-            if (myForm.ShowDialog() == DialogResult.OK)
+            if (myForm.ShowDialog() == DialogResult.OK && myForm.ev != null)
             {
                 actualizarEdicion(true, myForm.ev.clave, myForm);
             }
