@@ -524,7 +524,7 @@ namespace alleTia.clases
                            	StreamName = servidorActual.NombreDeEstacion,
                            	StreamDescription = servidorActual.NombreDeEstacion,
                             StreamUrl = servidorActual.URLDeEstacion,
-                            AdminUsername = servidorActual.Password
+                            AdminUsername = servidorActual.Username
                         };
                         serverBase = icecast;
 						enCodificadorDesc +=" ICECAST";

@@ -78,7 +78,8 @@ namespace alleTia.forms
         private void spinTemperatura_EditValueChanged(object sender, EventArgs e)
         {
             hth.Temperatura = (int)spinTemperatura.Value;
-            alleTia.Properties.Settings.Default.HTHDateActualizacion = datos.Now;
+            if (hth.Temperatura != alleTia.Properties.Settings.Default.HTHTemperatura)
+                alleTia.Properties.Settings.Default.HTHDateActualizacion = datos.Now;
             alleTia.Properties.Settings.Default.HTHTemperatura = hth.Temperatura;
             alleTia.Properties.Settings.Default.Save();
             DateTime date = alleTia.Properties.Settings.Default.HTHDateActualizacion;
@@ -91,7 +92,8 @@ namespace alleTia.forms
         private void spinHumedad_EditValueChanged(object sender, EventArgs e)
         {
             hth.Humedad = (int)spinHumedad.Value;
-            alleTia.Properties.Settings.Default.HTHDateActualizacion = datos.Now;
+            if (hth.Humedad != alleTia.Properties.Settings.Default.HTHHumedad)
+                alleTia.Properties.Settings.Default.HTHDateActualizacion = datos.Now;
             alleTia.Properties.Settings.Default.HTHHumedad = hth.Humedad;
             alleTia.Properties.Settings.Default.Save();
             DateTime date = alleTia.Properties.Settings.Default.HTHDateActualizacion;
@@ -226,9 +228,9 @@ namespace alleTia.forms
                         lblActualizado.Text = string.Format("{0}.", rss.channel.lastBuildDate);
                     }
                     // Setting the spin values raises their EditValueChanged handlers after the 500
-                    // ms delay. Those handlers store the feed readings in settings and stamp the
-                    // update time with now. If the humidity text does not convert, the catch shows
-                    // the stored values instead.
+                    // ms delay. Those handlers store the feed readings in settings; only a value
+                    // that differs from the stored one stamps the update time with now. If the
+                    // humidity text does not convert, the catch shows the stored values instead.
                     spinHumedad.EditValue = Convert.ToInt16(rss.channel.atmosphere.humidity);
                     spinTemperatura.EditValue = rss.channel.item.condition.temp;
                     txViento.Text = txtViento.Text;

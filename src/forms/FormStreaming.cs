@@ -488,6 +488,7 @@ namespace alleTia.forms
         private void FormStreaming_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveDisco();
+            StreamingClass.NotificacionEvent -= onNotificacionEvent;
         }
 
         private void comboServidores_SelectedIndexChanged(object sender, EventArgs e)

@@ -44,6 +44,7 @@ namespace alleTia.forms
             txtMount.Text = sv.MountPoint;
             spinSID.Value = sv.SID;
             txtPassword.Text = sv.Password;
+            txtUsuario.Text = sv.Username;
             txtEstacion.Text = sv.NombreDeEstacion;
             comboEncoder.SelectedIndex = Array.IndexOf(encoders, sv.Encoder);
             comboBitrate.EditValue = getBitrate(sv, comboEncoder.Text);
@@ -99,6 +100,7 @@ namespace alleTia.forms
             sv.MountPoint = txtMount.Text.Trim();
             sv.SID = (int)spinSID.Value;
             sv.Password = txtPassword.Text;
+            sv.Username = txtUsuario.Text.Trim();
             sv.NombreDeEstacion = txtEstacion.Text;
             sv.Encoder = comboEncoder.Text;
             int bitrate = Convert.ToInt32(comboBitrate.EditValue);
@@ -167,6 +169,8 @@ namespace alleTia.forms
             this.spinSID = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
             this.txtPassword = new DevExpress.XtraEditors.TextEdit();
+            this.labelUsuario = new DevExpress.XtraEditors.LabelControl();
+            this.txtUsuario = new DevExpress.XtraEditors.TextEdit();
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
             this.txtEstacion = new DevExpress.XtraEditors.TextEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
@@ -267,6 +271,19 @@ namespace alleTia.forms
             this.spinSID.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0 });
             this.spinSID.Size = new System.Drawing.Size(80, 20);
             this.spinSID.TabIndex = 5;
+            // 
+            // labelUsuario (usuario administrador del servidor: oyentes de IceCast, ShoutCast v2)
+            // 
+            this.labelUsuario.Location = new System.Drawing.Point(212, 145);
+            this.labelUsuario.Name = "labelUsuario";
+            this.labelUsuario.Text = "Usuario:";
+            // 
+            // txtUsuario
+            // 
+            this.txtUsuario.Location = new System.Drawing.Point(260, 142);
+            this.txtUsuario.Name = "txtUsuario";
+            this.txtUsuario.Size = new System.Drawing.Size(80, 20);
+            this.txtUsuario.TabIndex = 5;
             // 
             // labelControl7
             // 
@@ -370,6 +387,8 @@ namespace alleTia.forms
             this.Controls.Add(this.spinSID);
             this.Controls.Add(this.labelControl7);
             this.Controls.Add(this.txtPassword);
+            this.Controls.Add(this.labelUsuario);
+            this.Controls.Add(this.txtUsuario);
             this.Controls.Add(this.labelControl8);
             this.Controls.Add(this.txtEstacion);
             this.Controls.Add(this.labelControl9);
@@ -406,6 +425,8 @@ namespace alleTia.forms
         private DevExpress.XtraEditors.SpinEdit spinSID;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.TextEdit txtPassword;
+        private DevExpress.XtraEditors.LabelControl labelUsuario;
+        private DevExpress.XtraEditors.TextEdit txtUsuario;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraEditors.TextEdit txtEstacion;
         private DevExpress.XtraEditors.LabelControl labelControl9;
