@@ -82,9 +82,9 @@ namespace alleTia.clases
                     string comentario = tags.comment;
                     if (comentario.StartsWith("alleTia;"))
                     {
-                        // 10 is the length of the "alleTia;" prefix. A comment without the
+                        // 8 is the length of the "alleTia;" prefix. A comment without the
                         // prefix leaves all fields untouched.
-                        leerComentario(comentario.Substring(10));
+                        leerComentario(comentario.Substring(8));
                     }
                 }
             }
