@@ -125,7 +125,7 @@ namespace alleTia.controles
                 {
                     log.writeLine(string.Format("este audio ya no existe : {0}", x.FileName), LogType.Error);
                     dt.RemoveAt(0);
-                    getFirst();
+                    return getFirst();
                 }
                 return x;
             }
@@ -1133,6 +1133,8 @@ namespace alleTia.controles
                 // verificar si el backWorker1 esta haciendo algo
                 int i = Int32.MaxValue;
                 bool avisado = false;
+                // An index at the end means append, and the end moves while an earlier add finishes.
+                bool alFinal = focusIndex >= dt.Count;
                 // RunWorkerAsync throws while the worker is busy, so this waits with DoEvents
                 // until backAdd is idle. If the counter runs out, it gives up and returns 0
                 // without adding.
@@ -1156,7 +1158,7 @@ namespace alleTia.controles
                 // the requested index because the rows appear later in RunWorkerCompleted.
                 _cantAudios = 1;
                 _files = files.ToList();
-                _focus = focusIndex;
+                _focus = alFinal ? dt.Count : focusIndex;
                 _addManual = true;
                 wait.Visible = true;
                 backAdd.RunWorkerAsync();
