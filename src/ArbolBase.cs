@@ -17,6 +17,7 @@ namespace alleTia
         public event EventHandler<DobleClickEventArgs> ArbolDobleClickEvent;
         public event EventHandler<CueEventArgs> CueEvent;
         public event EventHandler<CueEventArgs> EditarFinalEvent;
+        public event EventHandler<alleTia.clases.RenameEventArgs> Renombrar;
 
         public string CarpetaRaiz { get; set; }
         public string CancionActual { get; set; }
@@ -659,6 +660,7 @@ namespace alleTia
             using (alleTia.controles.EditorDeListas e1 = new alleTia.controles.EditorDeListas(path))
             {
                 e1.Dock = DockStyle.Fill;
+                e1.Renombrar += Renombrar;
                 f.Controls.Add(e1);
                 f.ShowDialog();
             }

@@ -65,9 +65,9 @@ namespace alleTia
             else
             {
                 this.Tipo = TipoAudio.NoAudio;
-                // Playlist types are recognised only when the Archive attribute is set; such a
-                // file without it stays NoAudio.
-                var isFile = (att & FileAttributes.Archive) == FileAttributes.Archive;
+                // Playlist types are recognised only for files: Windows marks them Archive, Mono
+                // reports a plain file as Normal.
+                var isFile = (att & (FileAttributes.Archive | FileAttributes.Normal)) != 0;
                 var isdir = Directory.Exists(info.FullName);
                 if (isdir)
                 {

@@ -287,6 +287,8 @@ namespace alleTia
             {
                 case 0:
                     WindowState = System.Windows.Forms.FormWindowState.Normal;
+                    // Mono centres a CenterScreen form at its first Show, over the saved place.
+                    StartPosition = FormStartPosition.Manual;
                     Location = new Point(alleTia.Properties.Settings.Default.x, alleTia.Properties.Settings.Default.y);
                     break;
                 case 1:
@@ -361,6 +363,7 @@ namespace alleTia
             
             SplashNotificacion("Cargando Favoritos...", "", "");
             initFavoritos();
+            BibliotecasMusica.Instance.Load();
             //aquí hacemos carga de otras partes
 
             SplashNotificacion("Cargando programación...", "", "");
@@ -710,6 +713,7 @@ namespace alleTia
             this.arbol1.EditarFinalEvent += new EventHandler<CueEventArgs>(OnEditFinal);
             this.arbol1.ArbolDobleClickEvent += new EventHandler<DobleClickEventArgs>(OnDobleClick_en_Arbol_o_Buscador);
             this.arbol1.EsCelesteEvent += new EventHandler<esCelesteEventArgs>(onEsCeleste);
+            this.arbol1.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
             this.arbol1.Init();
             if (list1 != null)
             {
@@ -729,6 +733,7 @@ namespace alleTia
             this.arbol2.EditarFinalEvent += new EventHandler<CueEventArgs>(OnEditFinal);
             this.arbol2.ArbolDobleClickEvent += new EventHandler<DobleClickEventArgs>(OnDobleClick_en_Arbol_o_Buscador);
             this.arbol2.EsCelesteEvent += new EventHandler<esCelesteEventArgs>(onEsCeleste);
+            this.arbol2.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
             this.arbol2.Init();
 
             if (list2 != null)
@@ -749,6 +754,7 @@ namespace alleTia
             this.arbol3.EditarFinalEvent += new EventHandler<CueEventArgs>(OnEditFinal);
             this.arbol3.ArbolDobleClickEvent += new EventHandler<DobleClickEventArgs>(OnDobleClick_en_Arbol_o_Buscador);
             this.arbol3.EsCelesteEvent += new EventHandler<esCelesteEventArgs>(onEsCeleste);
+            this.arbol3.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
             this.arbol3.Init();
 
             if (list2 != null)
@@ -1517,6 +1523,7 @@ namespace alleTia
                 using (alleTia.controles.EditorDeListas editor = new alleTia.controles.EditorDeListas(e.Archivo))
                 {
                     editor.Dock = DockStyle.Fill;
+                    editor.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
                     frm.Controls.Add(editor);
                     frm.ShowDialog();
                 }
@@ -2076,9 +2083,10 @@ namespace alleTia
 
                 editorMarcas = new alleTia.forms.FormEditorMarcas();
                 editorMarcas.OnAir = _webFilename;
-                editorMarcas.Show();
                 editorMarcas.FormClosed += new System.Windows.Forms.FormClosedEventHandler(onCloseFinal);
                 editorMarcas.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
+                // Shown may run inside Show (Mono does), and it can already rename or close.
+                editorMarcas.Show();
             }
         }
         private void OnEditFinal(object sender, CueEventArgs e)
@@ -2091,9 +2099,10 @@ namespace alleTia
                     editorMarcas = new alleTia.forms.FormEditorMarcas();
                     editorMarcas.OnAir = _webFilename;
                     editorMarcas.Cancion = e.Song;
-                    editorMarcas.Show();
                     editorMarcas.FormClosed += new System.Windows.Forms.FormClosedEventHandler(onCloseFinal);
                     editorMarcas.Renombrar += new EventHandler<RenameEventArgs>(onRenombrar);
+                    // Shown may run inside Show (Mono does), and it can already rename or close.
+                    editorMarcas.Show();
                 }
             }
             

@@ -444,7 +444,7 @@ namespace alleTia.forms
             else
             { return; }
             string extension = System.IO.Path.GetExtension(Cancion);
-            string nombre = System.IO.Path.GetDirectoryName(Cancion) + '\\' + sinviñeta + extension;
+            string nombre = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Cancion), sinviñeta + extension);
             try
             {
                 System.IO.File.Copy(Cancion, nombre);

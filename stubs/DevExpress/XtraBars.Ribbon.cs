@@ -384,6 +384,7 @@ namespace DevExpress.XtraBars.Ribbon
             var panel = new FlowLayoutPanel();
             panel.Dock = DockStyle.Fill;
             panel.WrapContents = false;
+            panel.AutoScroll = true;   // groups wider than the window stay reachable
             panel.FlowDirection = FlowDirection.LeftToRight;
             foreach (RibbonPageGroup g in p.Groups.list) panel.Controls.Add(new VistaGrupo(g));
             return panel;
