@@ -78,6 +78,9 @@ namespace alleTia.forms
                     Directory.CreateDirectory(carpeta);
                 }
                 s.Save();
+                // La carpeta de música es la primera biblioteca: el árbol, el buscador y el
+                // antirepeat la buscan entre las bibliotecas.
+                alleTia.clases.BibliotecasMusica.Instance.Add(s.folderMusica);
             }
             catch (Exception ex)
             {
