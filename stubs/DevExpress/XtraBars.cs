@@ -165,7 +165,13 @@ namespace DevExpress.XtraBars
         {
             v.Text = caption;
             v.Enabled = enabled;
-            v.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            bool disponible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            if (v.Available != disponible)
+            {
+                v.Available = disponible;
+                // Mono's strips don't lay out again by themselves when an item appears.
+                if (v.Owner != null) v.Owner.PerformLayout();
+            }
             v.ToolTipText = superTip != null ? superTip.ToString() : "";
             v.Image = Imagen(link);
             if (itemAppearance.Normal.Options.UseFont) v.Font = itemAppearance.Normal.Font;

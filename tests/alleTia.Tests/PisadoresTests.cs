@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using alleTia.clases;
+using alleTia.controles;
+using alleTia.Properties;
+using Xunit;
+using static alleTia.Tests.Entorno;
+
+namespace alleTia.Tests
+{
+    public class PisadoresTests
+    {
+        static easyPrincipal Abrir()
+        {
+            new datos();
+            var f = new easyPrincipal();
+            Fijar(f, "_saleCancelando", false);
+            Llamar(f, "onInicioSetPantalla");
+            f.Show();
+            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 1, 15000));
+            return f;
+        }
+
+        /// <summary>
+        /// Closes the main form; the process goes on, so the player's clock, which the program
+        /// stops on closing only while a song plays, is stopped as well.
+        /// </summary>
+        static void Cerrar(easyPrincipal f)
+        {
+            f.Close();
+            ((Air)Campo(f, "aire1")).CloseReproduccion();
+        }
+
+        /// <summary>
+        /// A rule made in the Pisadores tab for a folder is saved, read back by the next start, and
+        /// when a song of that folder plays its jingle goes over the intro: the tile's mixer plays
+        /// it and the player ducks the song. A song from another folder plays untouched.
+        /// </summary>
+        [Fact]
+        public void LaReglaDeCarpetaPisaLaIntroDeSusCancionesTrasReiniciar()
+        {
+            string musica = Path.Combine(Carpetas(), "musica");
+            string otra = Wav(Path.Combine(musica, "Pop"), "otra.wav", 20);
+            string tema = Wav(Path.Combine(musica, "Rock"), "tema.wav", 20);
+            string jingle = Wav(Settings.Default.folderArte, "jingle.wav", 2);
+            Settings.Default.AutoMusica = false;
+            UI(() =>
+            {
+                var f = Abrir();
+                var reloj = new Timer { Interval = 100 };
+                reloj.Tick += (s, e) =>
+                {
+                    var editor = Application.OpenForms.OfType<EditorReglas>().FirstOrDefault();
+                    if (editor == null) return;
+                    reloj.Stop();
+                    // what the folder and jingle pickers hand over when they return OK
+                    Llamar(editor, "setPisar", Path.Combine(musica, "Rock"), 1);
+                    Llamar(editor, "setPisador", jingle, 0);
+                    Llamar(editor, "botGuardar_Click", null, EventArgs.Empty);
+                };
+                reloj.Start();
+                Llamar(Campo(f, "ucPisadores1"), "botNueva_Click", null, EventArgs.Empty);
+                Assert.Single(ReglasPisador.Instance.Reglas);
+                Cerrar(f);
+            });
+
+            ReglasPisador.Instance.Reglas.Clear();   // a new process starts with no rules
+            UI(() =>
+            {
+                var f = Abrir();
+                var aire = (Air)Campo(f, "aire1");
+                // behind the notice-file check that every song start makes in the free edition
+                object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
+                Fijar(typeof(activador), "YaReviseDLL", true);
+                Fijar(typeof(activador), "tieneLicencia", true);
+                try
+                {
+                    Assert.Single(ReglasPisador.Instance.Reglas);
+                    var lista = (ListaReproduccion)Campo(f, "list1");
+                    lista.AddDobleClick(otra);
+                    lista.AddDobleClick(tema);
+                    Assert.True(EsperarQue(() => ((IList)Campo(lista, "dt")).Count == 2));
+                    Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
+                    int volumen = aire.getVolumen();
+
+                    Llamar(aire, "botPlay_Click", null, EventArgs.Empty);
+                    Esperar(3000);
+                    Assert.True(aire.IsPlaying);
+                    Assert.Null(Campo(f, "arte1"));   // no jingle over the other folder's song
+                    Assert.Equal(volumen, aire.getVolumen());
+
+                    Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == tema));
+                    Llamar(aire, "botNext_MouseUp", null, null);
+                    Assert.True(EsperarQue(() => Campo(f, "arte1") != null &&
+                        ((IEnumerable)Campo(Campo(Campo(f, "arte1"), "mixer1"), "streams")).Cast<object>().Any(m => (string)Campo(m, "filename") == jingle)));
+                    Assert.True(EsperarQue(() => aire.getVolumen() < volumen));
+                }
+                finally
+                {
+                    Fijar(typeof(activador), "YaReviseDLL", revisado);
+                    Fijar(typeof(activador), "tieneLicencia", licencia);
+                    Llamar(aire, "botStop_Click", null, EventArgs.Empty);
+                    Cerrar(f);
+                }
+            });
+        }
+
+        static ReglaPisador Regla(string carpeta, string jingle) => new ReglaPisador
+        {
+            Activo = true, Orden = 1, Pisar = carpeta, TipoAPisar = 1, Pisador = jingle, TipoPisador = 0,
+            PisarIntro = true, Atenuar = 20, Desde = DateTime.Today, Hasta = DateTime.Today.AddSeconds(86399)
+        };
+
+        /// <summary>
+        /// Without PisarSiempre a rule pisa only on its days and between its hours; PisarSiempre
+        /// ignores both.
+        /// </summary>
+        [Fact]
+        public void LaReglaPisaSoloEnSusDiasYHorasSalvoPisarSiempre()
+        {
+            string musica = Path.Combine(Carpetas(), "musica");
+            string tema = Wav(Path.Combine(musica, "Rock"), "tema.wav", 1);
+            string jingle = Wav(Settings.Default.folderArte, "jingle.wav", 1);
+            var regla = Regla(Path.Combine(musica, "Rock"), jingle);
+            ReglasPisador.Instance.Reglas = new List<ReglaPisador> { regla };
+            DayOfWeek hoy = DateTime.Now.DayOfWeek;
+            regla.Lun = hoy == DayOfWeek.Monday; regla.Mar = hoy == DayOfWeek.Tuesday; regla.Mie = hoy == DayOfWeek.Wednesday;
+            regla.Jue = hoy == DayOfWeek.Thursday; regla.Vie = hoy == DayOfWeek.Friday; regla.Sab = hoy == DayOfWeek.Saturday;
+            regla.Dom = hoy == DayOfWeek.Sunday;
+
+            Assert.Equal(jingle + "|True|20|0", ReglasPisador.Instance.getPisador(tema));
+            regla.Desde = DateTime.Now.AddHours(1);
+            regla.Hasta = DateTime.Now.AddHours(2);
+            Assert.Equal("", ReglasPisador.Instance.getPisador(tema));
+            regla.Desde = DateTime.Today;
+            regla.Hasta = DateTime.Today.AddSeconds(86399);
+            regla.Lun = !regla.Lun; regla.Mar = !regla.Mar; regla.Mie = !regla.Mie; regla.Jue = !regla.Jue;
+            regla.Vie = !regla.Vie; regla.Sab = !regla.Sab; regla.Dom = !regla.Dom;
+            Assert.Equal("", ReglasPisador.Instance.getPisador(tema));
+            regla.PisarSiempre = true;
+            Assert.StartsWith(jingle + "|", ReglasPisador.Instance.getPisador(tema));
+        }
+
+        /// <summary>
+        /// A rule whose jingle file is gone does not pisa; the next rule that names the song does.
+        /// </summary>
+        [Fact]
+        public void SinElArchivoDelPisadorRigeLaReglaSiguiente()
+        {
+            string musica = Path.Combine(Carpetas(), "musica");
+            string tema = Wav(Path.Combine(musica, "Rock"), "tema.wav", 1);
+            string jingle = Wav(Settings.Default.folderArte, "jingle.wav", 1);
+            var perdida = Regla(Path.Combine(musica, "Rock"), Path.Combine(Settings.Default.folderArte, "borrado.wav"));
+            perdida.PisarSiempre = true;
+            ReglasPisador.Instance.Reglas = new List<ReglaPisador> { perdida };
+            Assert.Equal("", ReglasPisador.Instance.getPisador(tema));
+
+            var segunda = Regla(musica, jingle);
+            segunda.Orden = 2;
+            segunda.PisarSiempre = true;
+            ReglasPisador.Instance.Reglas.Add(segunda);
+            Assert.StartsWith(jingle + "|", ReglasPisador.Instance.getPisador(tema));
+        }
+    }
+}
