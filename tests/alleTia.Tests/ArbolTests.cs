@@ -1,41 +1,8 @@
-using System;
-using System.IO;
-using System.Linq;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
-using Xunit;
-using static alleTia.Tests.Entorno;
-using static alleTia.Tests.ListasTests;
-
 namespace alleTia.Tests
 {
     /// <summary>The Arbol tab's music tree (ArbolLista on the stand-in TreeList), as the main form joins it.</summary>
-    public class ArbolTests
+    public class ArbolTests : Prueba
     {
-        /// <summary>Shows the Arbol tab and waits for the rebuild it asks for.</summary>
-        internal static ArbolLista AbrirArbol(easyPrincipal f, string arbol = "arbol1")
-        {
-            var tabs = (DevExpress.XtraTab.XtraTabControl)Campo(f, "tabDerecha");
-            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Campo(f, "tabArbol");
-            var a = (ArbolLista)Campo(f, "arbol1");
-            Assert.True(EsperarQue(() => !((System.ComponentModel.BackgroundWorker)Campo(a, "backSearch")).IsBusy));
-            Esperar(300);
-            return (ArbolLista)Campo(f, arbol);
-        }
-
-        internal static TreeList Arbol(ArbolBase a) { return (TreeList)Campo(a, "treeList1"); }
-
-        /// <summary>The loaded node for the path, found with the tree's own search, or null.</summary>
-        internal static TreeListNode Nodo(ArbolBase a, string ruta)
-        {
-            var buscar = new TreeListOperationFindNodeByText(a.colFull, ruta);
-            Arbol(a).NodesIterator.DoOperation(buscar);
-            return buscar.Node != null && buscar.Node[a.colFull].ToString() == ruta ? buscar.Node : null;
-        }
-
         [Fact]
         public void ElArbolCargaLaCarpetaAlAbrirlaYSumaCancionesALaLista()
         {
@@ -44,8 +11,8 @@ namespace alleTia.Tests
             string a = Wav(rock, "a.wav", 3), b = Wav(rock, "b.wav", 3);
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 var arbol = AbrirArbol(f);
 
                 var carpeta = Nodo(arbol, rock);
@@ -71,7 +38,7 @@ namespace alleTia.Tests
                 Llamar(arbol, "treeList1_DoubleClick", Arbol(arbol), EventArgs.Empty);
                 Esperar(1000);
                 Assert.Equal(2, Filas(lista).Count);
-                f.Close();
+                Cerrar(f);
             });
         }
 
@@ -83,7 +50,7 @@ namespace alleTia.Tests
             Wav(Path.Combine(otra, "Blues"), "blues.wav", 3);
             UI(() =>
             {
-                var f = Arrancar();
+                var f = Abrir();
                 var arbol = AbrirArbol(f);
                 var combo = (DevExpress.XtraEditors.ComboBoxEdit)Campo(arbol, "comboMusica");
 
@@ -93,19 +60,18 @@ namespace alleTia.Tests
                 Llamar(arbol, "BotOtraUbicacion_Click", null, EventArgs.Empty);
                 Assert.True(EsperarQue(() => Nodo(arbol, Path.Combine(otra, "Blues")) != null));
                 Assert.Equal(otra, combo.Text);
-                f.Close();
+                Cerrar(f);
             });
-            BibliotecasMusica.Instance.Items.Clear();   // a new process knows only what it reads back
             UI(() =>
             {
                 // the library is back at the next start; "Quitar" drops it
-                var f = Arrancar();
+                var f = Abrir();
                 var arbol = AbrirArbol(f);
                 var combo = (DevExpress.XtraEditors.ComboBoxEdit)Campo(arbol, "comboMusica");
                 Assert.Contains(otra, combo.Properties.Items.Cast<object>());
                 combo.Text = otra;
                 Llamar(arbol, "botQuitar_Click", null, EventArgs.Empty);
-                Assert.Empty(BibliotecasMusica.Instance.Items);
+                Assert.Equal(new[] { Settings.Default.folderMusica }, BibliotecasMusica.Instance.Items);   // the wizard's
                 Assert.Equal(Settings.Default.folderMusica, combo.Text);
 
                 // a library that vanished is reported and dropped when chosen
@@ -114,7 +80,7 @@ namespace alleTia.Tests
                 Directory.Delete(otra, true);
                 Responder("OK");
                 combo.SelectedIndex = combo.Properties.Items.IndexOf(otra);
-                Assert.Empty(BibliotecasMusica.Instance.Items);
+                Assert.Equal(new[] { Settings.Default.folderMusica }, BibliotecasMusica.Instance.Items);
 
                 // a new folder in the music folder is read 30 ticks after the last change
                 Assert.True(EsperarQue(() => !((System.ComponentModel.BackgroundWorker)Campo(arbol, "backSearch")).IsBusy));
@@ -125,7 +91,7 @@ namespace alleTia.Tests
                 Assert.Null(Nodo(arbol, jazz));
                 Fijar(f, "timerCambiosTick", 1);
                 Assert.True(EsperarQue(() => Nodo(arbol, jazz) != null, 5000));
-                f.Close();
+                Cerrar(f);
             });
         }
     }

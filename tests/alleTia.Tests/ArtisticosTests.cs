@@ -1,70 +1,13 @@
-using System;
-using System.Collections;
 using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class ArtisticosTests
+    public class ArtisticosTests : Prueba
     {
-        static easyPrincipal Abrir()
-        {
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 1, 15000));
-            return f;
-        }
-
-        /// <summary>Closes the form; the deck's clock is stopped first, as closing does while a song plays.</summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            ((Air)Campo(f, "aire1")).CloseReproduccion();
-            f.Close();
-        }
-
-        /// <summary>Selects the "Artísticos" tab, which builds the tile wall, and waits for it to load.</summary>
-        static TileArtisticos Pared(easyPrincipal f)
-        {
-            ((XtraTabControl)Campo(f, "tabDerecha")).SelectedTabPage = (XtraTabPage)Campo(f, "tabArte");
-            var arte = (TileArtisticos)Campo(f, "arte1");
-            Assert.True(EsperarQue(() => Campo(arte, "mixer1") != null));
-            return arte;
-        }
-
         static TileControl Tiles(TileArtisticos arte) => (TileControl)Campo(arte, "tileArte");
 
         static TileItem[] Botones(TileArtisticos arte) => Tiles(arte).Groups[0].Items.ToArray();
-
-        /// <summary>Drops the files on an empty spot of the wall, as a drag from the tree or the desktop does.</summary>
-        static void Soltar(TileArtisticos arte, params string[] archivos)
-        {
-            var tiles = Tiles(arte);
-            Point p = tiles.PointToScreen(new Point(tiles.Width - 5, tiles.Height - 5));
-            var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, archivos), 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy);
-            Llamar(tiles, "OnDragOver", e);
-            Llamar(tiles, "OnDragDrop", e);
-        }
-
-        /// <summary>Clicks the middle of the i-th tile (a right click only presses the button, for the menu).</summary>
-        static void Clic(TileArtisticos arte, int i, MouseButtons boton = MouseButtons.Left)
-        {
-            var tiles = Tiles(arte);
-            var r = (Rectangle)Campo(((IList)Campo(((ITileControl)tiles).ViewInfo, "items"))[i], "Bounds");
-            var e = new MouseEventArgs(boton, 1, r.X + r.Width / 2 + tiles.AutoScrollPosition.X, r.Y + r.Height / 2 + tiles.AutoScrollPosition.Y, 0);
-            Llamar(tiles, boton == MouseButtons.Left ? "OnMouseClick" : "OnMouseDown", e);
-        }
 
         /// <summary>
         /// Jingles dropped on the wall become tiles of the one group and are saved with it: a long
@@ -78,52 +21,36 @@ namespace alleTia.Tests
             string raiz = Carpetas();
             string cancion = Wav(Path.Combine(raiz, "musica"), "cancion.wav", 10);
             string cortina = Wav(Settings.Default.folderArte, "cortina.wav", 5), voz = Wav(Settings.Default.folderArte, "voz.wav", 1.5);
-            Settings.Default.AutoMusica = false;
             UI(() =>
             {
                 var f = Abrir();
-                var aire = (Air)Campo(f, "aire1");
-                ((ListaReproduccion)Campo(f, "list1")).AddDobleClick(cancion);
-                Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
-                object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
-                Fijar(typeof(activador), "YaReviseDLL", true);
-                Fijar(typeof(activador), "tieneLicencia", true);
-                try
-                {
-                    Llamar(aire, "botPlay_Click", null, EventArgs.Empty);
-                    var arte = Pared(f);
-                    Soltar(arte, cortina, voz);
+                var aire = Sonar(f, cancion);
+                var arte = Pared(f);
+                SoltarEnPared(arte, cortina, voz);
 
-                    Assert.Equal(1, Tiles(arte).Groups.Count);
-                    Assert.Equal(new[] { cortina, voz }, Botones(arte).Select(t => t.Name));
-                    Assert.Equal(new[] { true, false }, Botones(arte).Select(t => t.Checked));
-                    var grupo = new ClassArtisticos(Settings.Default.defaultFileArte);
-                    grupo.Load();
-                    Assert.Equal(new[] { cortina + " False", voz + " True" }, grupo.Items.Select(a => a.Archivo + " " + a.Pisador));
+                Assert.Equal(1, Tiles(arte).Groups.Count);
+                Assert.Equal(new[] { cortina, voz }, Botones(arte).Select(t => t.Name));
+                Assert.Equal(new[] { true, false }, Botones(arte).Select(t => t.Checked));
+                var grupo = new ClassArtisticos(Settings.Default.defaultFileArte);
+                grupo.Load();
+                Assert.Equal(new[] { cortina + " False", voz + " True" }, grupo.Items.Select(a => a.Archivo + " " + a.Pisador));
 
-                    Clic(arte, 1);
-                    Assert.Equal(70, Campo(aire, "_nuevoVol"));
-                    Assert.True(EsperarQue(() => aire.getVolumen() < 100));
-                    Assert.Equal(cancion, ((Song)Campo(aire, "_actual")).fileName);
-                    Assert.True(EsperarQue(() => aire.getVolumen() == 100, 8000));
+                ClicEnPared(arte, 1);
+                Assert.Equal(70, Campo(aire, "_nuevoVol"));
+                Assert.True(EsperarQue(() => aire.getVolumen() < 100));
+                Assert.Equal(cancion, ((Song)Campo(aire, "_actual")).fileName);
+                Assert.True(EsperarQue(() => aire.getVolumen() == 100, 8000));
 
-                    File.Delete(voz);
-                    Clic(arte, 1);
-                    Esperar(300);
-                    Assert.Equal(100, aire.getVolumen());
+                File.Delete(voz);
+                ClicEnPared(arte, 1);
+                Esperar(300);
+                Assert.Equal(100, aire.getVolumen());
 
-                    Clic(arte, 0);
-                    var alAire = (Song)Campo(aire, "_actual");
-                    Assert.Equal(cortina, alAire.fileName);
-                    Assert.Equal(SubTipo.Artistico, alAire.SubTipo);
-                }
-                finally
-                {
-                    Fijar(typeof(activador), "YaReviseDLL", revisado);
-                    Fijar(typeof(activador), "tieneLicencia", licencia);
-                    Llamar(aire, "botStop_Click", null, EventArgs.Empty);
-                    Cerrar(f);
-                }
+                ClicEnPared(arte, 0);
+                var alAire = (Song)Campo(aire, "_actual");
+                Assert.Equal(cortina, alAire.fileName);
+                Assert.Equal(SubTipo.Artistico, alAire.SubTipo);
+                Cerrar(f);
             });
         }
 
@@ -155,7 +82,7 @@ namespace alleTia.Tests
                 combo.SelectedIndex = combo.Properties.Items.IndexOf(elegido);
                 Assert.Equal(new[] { elegido + " cortina True " + Color.DarkOrange.ToArgb(), elegido + " voz False " + Color.Yellow.ToArgb() }, Vista(arte));
 
-                Clic(arte, 0, MouseButtons.Right);
+                ClicEnPared(arte, 0, MouseButtons.Right);
                 Llamar(arte, "cambiarMenuItem_Click", null, EventArgs.Empty);
                 Cerrar(f);
             });

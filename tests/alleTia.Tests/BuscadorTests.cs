@@ -1,17 +1,8 @@
-using System.Collections;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class BuscadorTests
+    public class BuscadorTests : Prueba
     {
         /// <summary>
         /// The Buscador tab of the main form, loaded by its start-up: the text typed, in any case
@@ -26,18 +17,13 @@ namespace alleTia.Tests
             string triste = Wav(musica, "Canción Triste.wav", 2);
             string cuna = Wav(Path.Combine(musica, "rock"), "Cancion de Cuna.wav", 2);
             Wav(musica, "Balada.wav", 2);
-            Settings.Default.ultimaCarpetaBuscador = "";
             UI(() =>
             {
-                new datos();
-                var f = new easyPrincipal();
-                Fijar(f, "_saleCancelando", false);
-                Llamar(f, "onInicioSetPantalla");
-                f.Show();
+                var f = Abrir();
                 var buscador = (MusicSearch)Campo(f, "musicSearch1");
                 var texto = (TextEdit)Campo(buscador, "txtBuscar");
                 var filas = (ListView)Campo(buscador, "listCanciones");
-                Assert.True(EsperarQue(() => ((Control)Campo(buscador, "lblCantidad")).Text == "3 audios", 15000));
+                Assert.True(EsperarQue(() => Texto(buscador, "lblCantidad") == "3 audios", 15000));
                 ClassListaRoja.Instance.Add(cuna);
                 string[] Listadas() => filas.Items.Cast<ListViewItem>().Select(i => ((MusicClass)i.Tag).FullName).ToArray();
 
@@ -51,10 +37,8 @@ namespace alleTia.Tests
 
                 filas.Items[0].Selected = true;
                 Llamar(filas, "OnDoubleClick", System.EventArgs.Empty);
-                var lista = (IList)Campo(Campo(f, "list1"), "dt");
-                Assert.True(EsperarQue(() => lista.Cast<TipoReproduccion>().Any(c => c.FileName == triste)));
-                f.Close();
-                ((Air)Campo(f, "aire1")).CloseReproduccion();   // the player's clock outlives the closed form
+                Assert.True(EsperarQue(() => Filas(Lista(f)).Contains(triste)));
+                Cerrar(f);
             });
         }
     }

@@ -1,17 +1,5 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
 using alleTia.controles.Configurar;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
@@ -19,19 +7,8 @@ namespace alleTia.Tests
     /// The six existing pages of the Configurar tab, each built by its link in Config as the user
     /// opens it: every change is saved and then used by the part that reads it.
     /// </summary>
-    public class ConfiguracionTests
+    public class ConfiguracionTests : Prueba
     {
-        /// <summary>Shows the Configurar tab and opens a page by its navigation link.</summary>
-        static T Pagina<T>(easyPrincipal f, string enlace) where T : Control
-        {
-            var tabs = (DevExpress.XtraTab.XtraTabControl)Campo(f, "tabDerecha");
-            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Campo(f, "tabConfigurar");
-            var config = (Config)Campo(f, "config1");
-            Llamar(config, enlace, null, null);
-            Esperar(200);
-            return ((SplitContainerControl)Campo(config, "split")).Panel2.Controls.OfType<T>().Single();
-        }
-
         /// <summary>Opciones: event expiry is saved, and the events list drops an event that late.</summary>
         [Fact]
         public void OpcionesGuardaElVencimientoDeEventosYLaListaLoAplica()
@@ -40,8 +17,8 @@ namespace alleTia.Tests
             string aviso = Wav(Path.Combine(raiz, "musica"), "aviso.wav", 2);
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
-                var pagina = Pagina<ConfigGeneral>(f, "navInicio_LinkClicked");
+                var f = Abrir();
+                var pagina = Pagina<ConfigGeneral>(f, "navInicio");
                 ((CheckEdit)Campo(pagina, "checkExpiraEvento")).Checked = false;
                 ((CheckEdit)Campo(pagina, "checkExpiraEvento")).Checked = true;
                 ((SpinEdit)Campo(pagina, "spinMinutosExpiraEvento")).EditValue = 1m;
@@ -53,14 +30,14 @@ namespace alleTia.Tests
                 int vencidos = 0;
                 lista.EventoOnAir += (s, e) => vencidos++;
                 var maker = new EventoMaker { clave = Guid.NewGuid(), Archivo = aviso, Nombre = aviso, Tipo = EventoAccion.ReproducirAudio };
-                lista.IngresarEventosInminentes(new System.Collections.Generic.List<EventoProximo> { new EventoProximo(maker, DateTime.Now.AddMinutes(-2)) { Archivo = aviso, Nombre = aviso } });
+                lista.IngresarEventosInminentes(new List<EventoProximo> { new EventoProximo(maker, DateTime.Now.AddMinutes(-2)) { Archivo = aviso, Nombre = aviso } });
                 Assert.True(EsperarQue(() => vencidos == 1, 5000));
                 Assert.Equal(0, lista.CantEventos);
                 lista.Dispose();
 
                 ((CheckEdit)Campo(pagina, "checkExpiraEvento")).Checked = false;
                 Assert.False(Settings.Default.expiraEventos);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -77,8 +54,8 @@ namespace alleTia.Tests
             Directory.CreateDirectory(nueva);
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
-                var pagina = Pagina<configCarpetasAudios>(f, "navCarpetas_LinkClicked");
+                var f = Abrir();
+                var pagina = Pagina<configCarpetasAudios>(f, "navCarpetas");
                 Llamar(pagina, "saveAll", nueva);   // what Buscar does with the chosen folder
                 Assert.Equal(Path.Combine(nueva, "alleTia Artisticos"), ((TextEdit)Campo(pagina, "txtArtisticos")).Text);
                 string cortina = Wav(Settings.Default.folderArte, "cortina.wav", 1);
@@ -91,7 +68,7 @@ namespace alleTia.Tests
                 ((CheckEdit)Campo(pagina, "checkReload")).Checked = true;
                 Llamar(f, "onCambiosMusica", null, new FileSystemEventArgs(WatcherChangeTypes.Created, nueva, "x.wav"));
                 Assert.True(((Timer)Campo(f, "timerCambiosEnMusica")).Enabled);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
             Settings.Default.Reload();
             Assert.Equal(nueva, Settings.Default.folderMusica);
@@ -105,8 +82,8 @@ namespace alleTia.Tests
             string cancion = Wav(Path.Combine(raiz, "musica"), "01. Interprete - Tema (remix).wav", 2);
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
-                var pagina = Pagina<ConfigExportTXT>(f, "navHisto_LinkClicked");
+                var f = Abrir();
+                var pagina = Pagina<ConfigExportTXT>(f, "navHisto");
                 ((CheckEdit)Campo(pagina, "checkMayusculas")).Checked = true;
                 ((CheckEdit)Campo(pagina, "checkParentesis")).Checked = true;
                 Assert.Equal(((TextEdit)Campo(pagina, "txtEjemplo")).Text.ToUpper(), ((TextEdit)Campo(pagina, "txtEjemplo")).Text);
@@ -118,7 +95,7 @@ namespace alleTia.Tests
                 Assert.DoesNotContain("remix", exportado.ToLower());
                 ((CheckEdit)Campo(pagina, "checkMayusculas")).Checked = false;
                 ((CheckEdit)Campo(pagina, "checkParentesis")).Checked = false;
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -132,24 +109,15 @@ namespace alleTia.Tests
             string raiz = Carpetas();
             string web = Path.Combine(raiz, "web");
             Directory.CreateDirectory(Path.Combine(web, "rds"));
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            var servidor = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -w -u radio -P clave -d {1}", puerto, web)) { UseShellExecute = false, RedirectStandardError = true });
-            servidor.ErrorDataReceived += (s, e) => { };
-            servidor.BeginErrorReadLine();
-            string antes = Settings.Default.currentSongFile;
-            try
-            {
-                // The now-playing file as the R.D.S. page's picker stores it: a full path.
-                Settings.Default.currentSongFile = Path.Combine(Settings.Default.folderDatos, "alAire.txt");
-                File.WriteAllText(Settings.Default.currentSongFile, "Interprete - Tema");
+            int puerto = PuertoLibre();
+            // The now-playing file as the R.D.S. page's picker stores it: a full path.
+            Settings.Default.currentSongFile = Path.Combine(Settings.Default.folderDatos, "alAire.txt");
+            File.WriteAllText(Settings.Default.currentSongFile, "Interprete - Tema");
+            using (new Servidor("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + puerto + " -w -u radio -P clave -d " + Comillas(web), puerto))
                 UI(() =>
                 {
-                    var f = ConElPrograma.Abrir();
-                    var pagina = Pagina<configSubirFTP>(f, "navFTP_LinkClicked");
+                    var f = Abrir();
+                    var pagina = Pagina<configSubirFTP>(f, "navFTP");
                     ((CheckEdit)Campo(pagina, "checkHabilitarFTP")).Checked = true;
                     ((TextEdit)Campo(pagina, "txtServidorFTP")).Text = " 127.0.0.1:" + puerto + " ";
                     ((TextEdit)Campo(pagina, "txtUsuarioFTP")).Text = "radio";
@@ -162,20 +130,12 @@ namespace alleTia.Tests
                     Llamar(pagina, "botGuardar_Click", null, EventArgs.Empty);
                     Assert.Equal("127.0.0.1:" + puerto, Settings.Default.ftpServidor);
                     Assert.True(EsperarQue(() => File.Exists(Path.Combine(web, "rds", "actual.txt")), 10000));
-                    Assert.True(EsperarQue(() => ((TextEdit)Campo(pagina, "txtLastUpdate")).Text.Length > 5, 5000));
+                    Assert.True(EsperarQue(() => Texto(pagina, "txtLastUpdate").Length > 5, 5000));
                     ((CheckEdit)Campo(pagina, "checkHabilitarFTP")).Checked = false;
                     Llamar(pagina, "botGuardar_Click", null, EventArgs.Empty);
-                    ConElPrograma.Cerrar(f);
+                    Cerrar(f);
                 });
-                Assert.Equal("Interprete - Tema", File.ReadAllText(Path.Combine(web, "rds", "actual.txt")));
-            }
-            finally
-            {
-                servidor.Kill();
-                servidor.WaitForExit();
-                Settings.Default.currentSongFile = antes;
-                Settings.Default.Save();
-            }
+            Assert.Equal("Interprete - Tema", File.ReadAllText(Path.Combine(web, "rds", "actual.txt")));
         }
 
         /// <summary>Salidas: the chosen output is saved, marked to change, and shown again.</summary>
@@ -185,8 +145,8 @@ namespace alleTia.Tests
             Carpetas();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
-                var pagina = Pagina<ConfigSalidas>(f, "navTarjetas_LinkClicked");
+                var f = Abrir();
+                var pagina = Pagina<ConfigSalidas>(f, "navTarjetas");
                 datos.DebeCambiarDevice = false;
                 ((ComboBoxEdit)Campo(pagina, "combo1")).SelectedIndex = 1;
                 ((ComboBoxEdit)Campo(pagina, "combo2")).SelectedIndex = 1;
@@ -194,12 +154,12 @@ namespace alleTia.Tests
                 Settings.Default.Reload();
                 Assert.Equal(1, Settings.Default.device1);
                 Assert.Equal(1, Settings.Default.device2);
-                pagina = Pagina<ConfigSalidas>(f, "navTarjetas_LinkClicked");
+                pagina = Pagina<ConfigSalidas>(f, "navTarjetas");
                 Assert.Equal(1, ((ComboBoxEdit)Campo(pagina, "combo1")).SelectedIndex);
                 ((ComboBoxEdit)Campo(pagina, "combo1")).SelectedIndex = 0;
                 ((ComboBoxEdit)Campo(pagina, "combo2")).SelectedIndex = 0;
                 Assert.Equal(-1, Settings.Default.device1);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -210,8 +170,8 @@ namespace alleTia.Tests
             Carpetas();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
-                var pagina = Pagina<ConfigMixer>(f, "navTiemposMezclador_LinkClicked");
+                var f = Abrir();
+                var pagina = Pagina<ConfigMixer>(f, "navTiemposMezclador");
                 Llamar(pagina, "botSugeridos_Click", null, EventArgs.Empty);
                 Settings.Default.Reload();
                 Assert.Equal(6000, Settings.Default.tiempoMezclador);
@@ -219,7 +179,7 @@ namespace alleTia.Tests
                 var aire = (Air)Campo(f, "aire1");
                 aire.setSiguiente(null);
                 Assert.Equal(6000, aire.VelocMezclador_ms);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
     }

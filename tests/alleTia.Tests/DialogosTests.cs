@@ -1,21 +1,10 @@
-using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
 using alleTia.controles.Scheduler;
 using alleTia.forms;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraTab;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
@@ -23,42 +12,9 @@ namespace alleTia.Tests
     /// The dialogs that the program's screens open: each is opened by its caller's handler and
     /// answered through its own buttons' handlers; what it saves shows where the caller shows it.
     /// </summary>
-    public class DialogosTests
+    public class DialogosTests : Prueba
     {
-        /// <summary>
-        /// Runs abrir (a handler that shows T modally) and, once T is shown, the action on it; the
-        /// dialog is closed afterwards if the action left it open, and what failed in it is thrown.
-        /// </summary>
-        static void Dialogo<T>(Action abrir, Action<T> accion) where T : Form
-        {
-            Exception error = null;
-            bool visto = false;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                timer.Stop();
-                visto = true;
-                try { accion(d); } catch (Exception ex) { error = ex; }
-                if (d.Visible) d.Close();
-            };
-            timer.Start();
-            try { abrir(); } finally { timer.Dispose(); }
-            if (error != null) throw new Exception(error.Message, error);
-            Assert.True(visto, typeof(T).Name + " no se abrió");
-        }
-
         static void Clic(object boton, string handler) => Llamar(boton, handler, null, EventArgs.Empty);
-
-        /// <summary>The "Artísticos" tab with its wall loaded.</summary>
-        static TileArtisticos Pared(easyPrincipal f)
-        {
-            ((XtraTabControl)Campo(f, "tabDerecha")).SelectedTabPage = (XtraTabPage)Campo(f, "tabArte");
-            var arte = (TileArtisticos)Campo(f, "arte1");
-            Assert.True(EsperarQue(() => Campo(arte, "mixer1") != null));
-            return arte;
-        }
 
         static string Grupo() => File.ReadAllText(Path.Combine(Settings.Default.folderTile, Settings.Default.defaultFileArte + ".arte"));
 
@@ -76,11 +32,10 @@ namespace alleTia.Tests
             g.Save();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var arte = Pared(f);
                 var tiles = (TileControl)Campo(arte, "tileArte");
-                var r = (Rectangle)Campo(((IList)Campo(((ITileControl)tiles).ViewInfo, "items"))[0], "Bounds");
-                Llamar(tiles, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
+                ClicEnPared(arte, 0, MouseButtons.Right);
                 TileItem tile = tiles.Groups[0].Items.ToArray()[0];
                 string nombreYDuracion = tile.Text;
                 Dialogo<EditTile>(() => Clic(arte, "personalizarMenuItem_Click"), ed =>
@@ -107,7 +62,7 @@ namespace alleTia.Tests
                 Assert.Equal(antes, Grupo());
                 Assert.Equal(texto, tile.Text);
                 Assert.Equal(Color.Red.ToArgb(), tile.AppearanceItem.Normal.BackColor.ToArgb());
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -123,7 +78,7 @@ namespace alleTia.Tests
             new ClassArtisticos(Settings.Default.defaultFileArte).Save();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var arte = Pared(f);
                 Dialogo<PersonalizarGrupoArte>(() => Clic(arte, "personalizarGrupoToolStripMenuItem_Click"), d =>
                 {
@@ -143,13 +98,9 @@ namespace alleTia.Tests
                 Assert.Equal(150, tiles.ItemSize);
                 Assert.Equal(40, ((TrackBarControl)Campo(arte, "poteAtenuacion")).Value);
 
-                // A jingle dropped on the wall, as from the tree.
-                Point p = tiles.PointToScreen(new Point(tiles.Width - 5, tiles.Height - 5));
-                var soltar = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { voz }), 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy);
-                Llamar(tiles, "OnDragOver", soltar);
-                Llamar(tiles, "OnDragDrop", soltar);
+                SoltarEnPared(arte, voz);
                 Assert.Equal(Color.Green.ToArgb(), tiles.Groups[0].Items.ToArray()[0].AppearanceItem.Normal.BackColor.ToArgb());
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -163,11 +114,10 @@ namespace alleTia.Tests
             string raiz = Carpetas();
             string a = Wav(Path.Combine(raiz, "musica"), "aviso A.wav", 7), b = Wav(Path.Combine(raiz, "musica"), "aviso B.wav", 11);
             string falta = Path.Combine(raiz, "musica", "falta.wav");
-            Settings.Default.AutoTanda = true;
             File.WriteAllLines(Path.Combine(Settings.Default.folderTandas, "tanda" + DateTime.Now.AddMinutes(30).ToString("HHmm") + ".m3u"), new[] { "#EXTM3U", b, falta, a });
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var tandas = (UCTandas)Campo(f, "ucTandas1");
                 Assert.Single((BindingList<TipoTanda>)Campo(tandas, "dt"));
                 var vista = (GridView)Campo(tandas, "gridView1");
@@ -182,7 +132,7 @@ namespace alleTia.Tests
                 });
                 Assert.Equal(new[] { "aviso B.wav " + BassInterface.GetDurationStr(11, true), "falta.wav no se encuentra", "aviso A.wav " + BassInterface.GetDurationStr(7, true) }, filas);
                 Assert.Equal("3 audios, duración total " + BassInterface.GetDurationStr(18, true), total);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -196,7 +146,7 @@ namespace alleTia.Tests
             Carpetas();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var prog = (Programacion)Campo(f, "programacion1");
                 var etiquetas = ((SchedulerControl)Campo(prog, "schedulerControl1")).Storage.Appointments.Labels;
                 Func<string[]> nombres = () => etiquetas.Select(l => (string)Campo(l, "DisplayName")).ToArray();
@@ -225,7 +175,7 @@ namespace alleTia.Tests
                 var estilos = new EstilosdePrograma();
                 estilos.Load();
                 Assert.Equal("jazz " + Color.Orange.ToArgb(), estilos.Items.Last().nombre + " " + estilos.Items.Last().color.ToArgb());
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -240,7 +190,7 @@ namespace alleTia.Tests
             Carpetas();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 string[] lista = null;
                 Dialogo<FormSatelite>(() => Llamar(f, "botSatelite_ItemClick", null, null), fs =>
                 {
@@ -274,7 +224,7 @@ namespace alleTia.Tests
                 var sat = (Satelite)Campo(f, "sat1");
                 Assert.Equal("Cabecera", sat.Conn.Single().NombreInterno);
                 Assert.True(sat.AutoPlay);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 

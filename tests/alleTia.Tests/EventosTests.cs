@@ -1,107 +1,18 @@
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    /// <summary>
-    /// The main form as InicioTests starts it, and what the tests of the Eventos, Tandas,
-    /// Programación and Configurar tabs share: modal dialogs answered from a timer, the licence
-    /// state the tests may set (so an aired item passes the free edition's notice-file check), and
-    /// a known end of the current song.
-    /// </summary>
-    public static class ConElPrograma
-    {
-        public static easyPrincipal Abrir()
-        {
-            // Only moves forward; an earlier test's song must not shift the windows of this one.
-            Fijar(typeof(datos), "_finalCancionActual", DateTime.MinValue);
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 2, 15000));
-            return f;
-        }
-
-        /// <summary>
-        /// Stops the song and closes. The player's timer is stopped as FormClosing stops it when
-        /// something plays: left running, each tick of a closed form's idle player asks for a next
-        /// song and runs a full GC.Collect, which slows every later test.
-        /// </summary>
-        public static void Cerrar(easyPrincipal f)
-        {
-            var aire = (Air)Campo(f, "aire1");
-            Llamar(aire, "botStop_Click", null, EventArgs.Empty);
-            aire.CloseReproduccion();
-            f.Close();
-        }
-
-        /// <summary>As the tests may: the licence state that isComercial caches.</summary>
-        public static void Comercial(bool si)
-        {
-            Fijar(typeof(activador), "YaReviseDLL", si);
-            Fijar(typeof(activador), "tieneLicencia", si);
-        }
-
-        /// <summary>Runs the action on the first shown form of type T (a modal dialog the next call opens).</summary>
-        public static void AlAbrirse<T>(Action<T> accion) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                timer.Dispose();
-                accion(f);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Answers the next message box (datos.Pregunta, datos.Mensaje).</summary>
-        public static void Responder(DialogResult respuesta)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name.Contains("MessageBox"));
-                if (f == null) return;
-                timer.Stop();
-                timer.Dispose();
-                f.DialogResult = respuesta;
-            };
-            timer.Start();
-        }
-
-        public static void Reproducir(easyPrincipal f, string cancion)
-        {
-            ((ListaReproduccion)Campo(f, "list1")).AddDobleClick(cancion);
-            Esperar(300);
-            Llamar(Campo(f, "aire1"), "botPlay_Click", null, EventArgs.Empty);
-        }
-
-        public static ListaEventosReproduccion ListaEventos(easyPrincipal f)
-        {
-            return (ListaEventosReproduccion)Campo(f, "list2");
-        }
-    }
-
-    public class EventosTests
+    public class EventosTests : Prueba
     {
         static List<TipoReproduccion> Items(ListaEventosReproduccion l)
         {
             return ((BindingList<TipoReproduccion>)Campo(l, "dt")).ToList();
+        }
+
+        static ListaEventosReproduccion ListaEventos(easyPrincipal f)
+        {
+            return (ListaEventosReproduccion)Campo(f, "list2");
         }
 
         /// <summary>
@@ -115,35 +26,30 @@ namespace alleTia.Tests
             string cancion = Wav(Path.Combine(raiz, "musica"), "cancion.wav", 10);
             string aviso = Wav(Path.Combine(raiz, "musica"), "aviso.wav", 2);
             var sonaron = new List<string>();
-            ConElPrograma.Comercial(true);
-            try
+            Comercial();
+            UI(() =>
             {
-                UI(() =>
+                var f = Abrir();
+                ((Air)Campo(f, "aire1")).NewActual += (s, e) => sonaron.Add(e.tag.FileName);
+                DateTime hora = datos.Now.AddSeconds(5);
+                Dialogo<EvEditorForm>(() => Llamar(Campo(f, "ucEventos1"), "botNuevo_Click", null, EventArgs.Empty), ed =>
                 {
-                    var f = ConElPrograma.Abrir();
-                    ((Air)Campo(f, "aire1")).NewActual += (s, e) => sonaron.Add(e.tag.FileName);
-                    DateTime hora = datos.Now.AddSeconds(5);
-                    ConElPrograma.AlAbrirse<EvEditorForm>(ed =>
-                    {
-                        Llamar(ed, "showNombres", aviso);   // what botAudio_Click does with the chosen file
-                        ((TimeEdit)Campo(ed, "timeEditPrimera")).Time = hora;
-                        Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
-                    });
-                    Llamar(Campo(f, "ucEventos1"), "botNuevo_Click", null, EventArgs.Empty);
-
-                    ConElPrograma.Reproducir(f, cancion);
-                    Assert.True(EsperarQue(() => ConElPrograma.ListaEventos(f) != null && ConElPrograma.ListaEventos(f).CantEventos == 1));
-                    Assert.Equal(aviso, Items(ConElPrograma.ListaEventos(f))[0].FileName);
-                    Assert.True(EsperarQue(() => sonaron.Contains(aviso), 20000));
-                    Assert.True(datos.Now >= hora);
-                    Assert.Equal(0, ConElPrograma.ListaEventos(f).CantEventos);
-                    ConElPrograma.Cerrar(f);
+                    Llamar(ed, "showNombres", aviso);   // what botAudio_Click does with the chosen file
+                    ((TimeEdit)Campo(ed, "timeEditPrimera")).Time = hora;
+                    Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
                 });
-                string xml = File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "eventos.xml"));
-                Assert.Contains("<Tipo>ReproducirAudio</Tipo>", xml);
-                Assert.Contains("<Fuente>Audio</Fuente>", xml);
-            }
-            finally { ConElPrograma.Comercial(false); }
+
+                Sonar(f, cancion);
+                Assert.True(EsperarQue(() => ListaEventos(f) != null && ListaEventos(f).CantEventos == 1));
+                Assert.Equal(aviso, Items(ListaEventos(f))[0].FileName);
+                Assert.True(EsperarQue(() => sonaron.Contains(aviso), 20000));
+                Assert.True(datos.Now >= hora);
+                Assert.Equal(0, ListaEventos(f).CantEventos);
+                Cerrar(f);
+            });
+            string xml = File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "eventos.xml"));
+            Assert.Contains("<Tipo>ReproducirAudio</Tipo>", xml);
+            Assert.Contains("<Fuente>Audio</Fuente>", xml);
         }
 
         /// <summary>
@@ -161,56 +67,51 @@ namespace alleTia.Tests
             string lista = Path.Combine(Settings.Default.folderListas, "avisos.m3u");
             Directory.CreateDirectory(Settings.Default.folderListas);
             File.WriteAllText(lista, aviso + "\n");
-            ConElPrograma.Comercial(true);
-            try
+            Comercial();
+            UI(() =>
             {
-                UI(() =>
+                var f = Abrir();
+                var eventos = (UCEventos)Campo(f, "ucEventos1");
+                DateTime hora = datos.Now.AddSeconds(8);
+                foreach (int accion in new[] { 0, 1, 2, 3, 8, 7 })
                 {
-                    var f = ConElPrograma.Abrir();
-                    var eventos = (UCEventos)Campo(f, "ucEventos1");
-                    DateTime hora = datos.Now.AddSeconds(8);
-                    foreach (int accion in new[] { 0, 1, 2, 3, 8, 7 })
+                    Dialogo<EvEditorForm>(() => Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty), ed =>
                     {
-                        ConElPrograma.AlAbrirse<EvEditorForm>(ed =>
+                        if (accion == 0)
                         {
-                            if (accion == 0)
-                            {
-                                // What botLista_Click does with the chosen list.
-                                Llamar(ed, "showNombres", lista);
-                                ((EventoMaker)Campo(ed, "ev")).Fuente = TipoFuente.Lista;
-                            }
-                            ((ImageComboBoxEdit)Campo(ed, "comboAccion")).SelectedIndex = accion;
-                            if (accion == 8) ((ComboBoxEdit)Campo(ed, "comboPisarHTH")).SelectedIndex = 1;
-                            ((TimeEdit)Campo(ed, "timeEditPrimera")).Time = hora;
-                            Assert.True(((SimpleButton)Campo(ed, "botGuardar")).Enabled);
-                            Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
-                        });
-                        Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty);
-                    }
-                    Assert.Contains("<Archivo>HTH - Hora</Archivo>", File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "eventos.xml")));
+                            // What botLista_Click does with the chosen list.
+                            Llamar(ed, "showNombres", lista);
+                            ((EventoMaker)Campo(ed, "ev")).Fuente = TipoFuente.Lista;
+                        }
+                        ((ImageComboBoxEdit)Campo(ed, "comboAccion")).SelectedIndex = accion;
+                        if (accion == 8) ((ComboBoxEdit)Campo(ed, "comboPisarHTH")).SelectedIndex = 1;
+                        ((TimeEdit)Campo(ed, "timeEditPrimera")).Time = hora;
+                        Assert.True(((SimpleButton)Campo(ed, "botGuardar")).Enabled);
+                        Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
+                    });
+                }
+                Assert.Contains("<Archivo>HTH - Hora</Archivo>", File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "eventos.xml")));
 
-                    ConElPrograma.Reproducir(f, cancion);
-                    Assert.True(EsperarQue(() => ConElPrograma.ListaEventos(f) != null && ConElPrograma.ListaEventos(f).CantEventos == 6));
-                    var tipos = Items(ConElPrograma.ListaEventos(f)).Select(t => t.SubTipo).ToList();
-                    Assert.Contains(SubTipo.Hora, tipos);
-                    Assert.Contains(SubTipo.Temperatura, tipos);
-                    Assert.Contains(SubTipo.Humedad, tipos);
-                    Assert.Contains(SubTipo.Satelite, tipos);
-                    Assert.Contains(Items(ConElPrograma.ListaEventos(f)), t => t.FileName == "HTH|1");
-                    Assert.Contains(Items(ConElPrograma.ListaEventos(f)), t => t.FileName == aviso);
+                Sonar(f, cancion);
+                Assert.True(EsperarQue(() => ListaEventos(f) != null && ListaEventos(f).CantEventos == 6));
+                var tipos = Items(ListaEventos(f)).Select(t => t.SubTipo).ToList();
+                Assert.Contains(SubTipo.Hora, tipos);
+                Assert.Contains(SubTipo.Temperatura, tipos);
+                Assert.Contains(SubTipo.Humedad, tipos);
+                Assert.Contains(SubTipo.Satelite, tipos);
+                Assert.Contains(Items(ListaEventos(f)), t => t.FileName == "HTH|1");
+                Assert.Contains(Items(ListaEventos(f)), t => t.FileName == aviso);
 
-                    // The satellite action leaves the list at its time, while the song still plays.
-                    Assert.True(EsperarQue(() => ConElPrograma.ListaEventos(f).CantEventos == 5, 10000));
-                    Assert.DoesNotContain(SubTipo.Satelite, Items(ConElPrograma.ListaEventos(f)).Select(t => t.SubTipo));
+                // The satellite action leaves the list at its time, while the song still plays.
+                Assert.True(EsperarQue(() => ListaEventos(f).CantEventos == 5, 10000));
+                Assert.DoesNotContain(SubTipo.Satelite, Items(ListaEventos(f)).Select(t => t.SubTipo));
 
-                    ((CheckEdit)Campo(eventos, "chHabilitado")).Checked = false;
-                    Assert.Equal(0, ConElPrograma.ListaEventos(f).CantEventos);
-                    Assert.False(Settings.Default.AutoEvento);
-                    ((CheckEdit)Campo(eventos, "chHabilitado")).Checked = true;
-                    ConElPrograma.Cerrar(f);
-                });
-            }
-            finally { ConElPrograma.Comercial(false); }
+                ((CheckEdit)Campo(eventos, "chHabilitado")).Checked = false;
+                Assert.Equal(0, ListaEventos(f).CantEventos);
+                Assert.False(Settings.Default.AutoEvento);
+                ((CheckEdit)Campo(eventos, "chHabilitado")).Checked = true;
+                Cerrar(f);
+            });
         }
 
         /// <summary>
@@ -225,47 +126,44 @@ namespace alleTia.Tests
             string archivo = null;
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var eventos = (UCEventos)Campo(f, "ucEventos1");
                 archivo = Path.Combine(Settings.Default.folderEventos, "eventos.xml");
                 var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(eventos, "gridView1");
                 var lista = (Eventos)Campo(eventos, "eventos");
                 foreach (string grupo in new[] { "Noticias", "Vencido" })
                 {
-                    ConElPrograma.AlAbrirse<EvEditorForm>(ed =>
+                    Dialogo<EvEditorForm>(() => Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty), ed =>
                     {
                         Llamar(ed, "showNombres", aviso);
                         ((ComboBoxEdit)Campo(ed, "comboGrupo")).Text = grupo;
                         Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
                     });
-                    Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty);
                 }
-                ConElPrograma.AlAbrirse<EvEditorForm>(ed => Llamar(ed, "botEliminar_Click_1", null, EventArgs.Empty));
-                Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty);
+                Dialogo<EvEditorForm>(() => Llamar(eventos, "botNuevo_Click", null, EventArgs.Empty), ed => Llamar(ed, "botEliminar_Click_1", null, EventArgs.Empty));
                 Assert.Equal(2, lista.Items.Count);
 
                 // Modificar: the second one gets an end in the past.
                 grid.FocusedRowHandle = 1;
-                ConElPrograma.AlAbrirse<EvEditorForm>(ed =>
+                Dialogo<EvEditorForm>(() => Llamar(eventos, "botModificar_Click", null, EventArgs.Empty), ed =>
                 {
                     ((CheckEdit)Campo(ed, "checkNuncaExpira")).Checked = false;
                     ((DateEdit)Campo(ed, "dateDesde")).DateTime = datos.Now.AddDays(-3);
                     ((DateEdit)Campo(ed, "dateHasta")).DateTime = datos.Now.AddDays(-2);
                     Llamar(ed, "botGuardar_Click", null, EventArgs.Empty);
                 });
-                Llamar(eventos, "botModificar_Click", null, EventArgs.Empty);
                 Assert.Contains("<NuncaExpira>false</NuncaExpira>", File.ReadAllText(archivo));
 
-                ConElPrograma.Responder(DialogResult.Yes);
+                Responder("Yes");
                 Llamar(eventos, "botExpirador_Click", null, EventArgs.Empty);
                 Assert.Single(lista.Items);
                 Assert.DoesNotContain("Vencido", File.ReadAllText(archivo));
 
                 grid.FocusedRowHandle = 0;
-                ConElPrograma.Responder(DialogResult.Yes);
+                Responder("Yes");
                 Llamar(eventos, "botBorrar_Click", null, EventArgs.Empty);
                 Assert.Empty(lista.Items);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
             Assert.DoesNotContain("<Items>", File.ReadAllText(archivo));
         }
@@ -286,20 +184,23 @@ namespace alleTia.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><Eventos Name=\"eventos\">" + Evento(aviso, "Play", hora) + Evento(borrado, "ReproducirAudio", hora) + "</Eventos>");
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var eventos = (UCEventos)Campo(f, "ucEventos1");
                 var lista = (Eventos)Campo(eventos, "eventos");
                 Assert.Equal(EventoAccion.ReproducirAudio, lista.Items[0].Tipo);
                 Assert.Equal(TipoFuente.Audio, lista.Items[0].Fuente);
 
+                // Loading the tab may flag the error already; the coming events are listed again
+                // only when the check has run.
+                var proximos = (BindingList<EventoProximo>)Campo(eventos, "dt");
+                Assert.Equal(2, proximos.Count);
                 Llamar(eventos, "botVerificar_Click", null, EventArgs.Empty);
-                Assert.True(EsperarQue(() => lista.Items[1].TieneError));
+                Assert.True(EsperarQue(() => proximos.Count == 1));
+                Assert.True(lista.Items[1].TieneError);
                 Assert.False(lista.Items[0].TieneError);
                 Assert.Equal("Falta el archivo borrado.wav", lista.Items[1].NombreStr);
-                var proximos = (BindingList<EventoProximo>)Campo(eventos, "dt");
-                Assert.Single(proximos);
                 Assert.Equal(aviso, proximos[0].Archivo);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
             });
         }
 
@@ -329,33 +230,29 @@ namespace alleTia.Tests
             Directory.CreateDirectory(hoy);
             File.WriteAllText(Path.Combine(hoy, "tanda" + proxima.ToString("HHmm") + ".m3u"), spot + "\n");
             File.WriteAllText(Path.Combine(hoy, "tanda.m3u"), spot + "\n");
-            ConElPrograma.Comercial(true);
-            try
+            Comercial();
+            UI(() =>
             {
-                UI(() =>
-                {
-                    var f = ConElPrograma.Abrir();
-                    var tandas = (UCTandas)Campo(f, "ucTandas1");
-                    var dt = (BindingList<TipoTanda>)Campo(tandas, "dt");
-                    Assert.False(Directory.Exists(hoy));
-                    Assert.Single(dt);
-                    Assert.Equal(proxima.ToString("HH:mm"), dt[0].Horario.Value.ToString("HH:mm"));
+                var f = Abrir();
+                var tandas = (UCTandas)Campo(f, "ucTandas1");
+                var dt = (BindingList<TipoTanda>)Campo(tandas, "dt");
+                Assert.False(Directory.Exists(hoy));
+                Assert.Single(dt);
+                Assert.Equal(proxima.ToString("HH:mm"), dt[0].Horario.Value.ToString("HH:mm"));
 
-                    ConElPrograma.Reproducir(f, cancion);
-                    Assert.True(EsperarQue(() => ConElPrograma.ListaEventos(f) != null && ConElPrograma.ListaEventos(f).CantEventos == 1));
-                    Assert.Equal(spot, ConElPrograma.ListaEventos(f).getFirst().FileName);
-                    Assert.True(ConElPrograma.ListaEventos(f).PlayList);
+                Sonar(f, cancion);
+                Assert.True(EsperarQue(() => ListaEventos(f) != null && ListaEventos(f).CantEventos == 1));
+                Assert.Equal(spot, ListaEventos(f).getFirst().FileName);
+                Assert.True(ListaEventos(f).PlayList);
 
-                    string otra = Path.Combine(raiz, "otrasTandas");
-                    Directory.CreateDirectory(otra);
-                    File.WriteAllText(Path.Combine(otra, "nueva" + proxima.AddMinutes(3).ToString("HHmm") + ".m3u"), spot + "\n");
-                    Settings.Default.folderTandas = otra;
-                    Llamar(f, "onNuevoOrigenDeTandas", null, EventArgs.Empty);
-                    Assert.Contains(dt, t => t.Archivo.StartsWith(otra));
-                    ConElPrograma.Cerrar(f);
-                });
-            }
-            finally { ConElPrograma.Comercial(false); }
+                string otra = Path.Combine(raiz, "otrasTandas");
+                Directory.CreateDirectory(otra);
+                File.WriteAllText(Path.Combine(otra, "nueva" + proxima.AddMinutes(3).ToString("HHmm") + ".m3u"), spot + "\n");
+                Settings.Default.folderTandas = otra;
+                Llamar(f, "onNuevoOrigenDeTandas", null, EventArgs.Empty);
+                Assert.Contains(dt, t => t.Archivo.StartsWith(otra));
+                Cerrar(f);
+            });
         }
 
         /// <summary>
@@ -372,27 +269,19 @@ namespace alleTia.Tests
             Settings.Default.expiraEventos = false;
             Settings.Default.expiraTanda = true;
             Settings.Default.expiraTandaMin = 1;
-            ConElPrograma.Comercial(true);
-            try
+            Comercial();
+            UI(() =>
             {
-                UI(() =>
-                {
-                    var lista = new ListaEventosReproduccion();
-                    int vencidas = 0;
-                    lista.EventoOnAir += (s, e) => vencidas++;
-                    Esperar(1500);
-                    var tanda = new TipoTanda(m3u, DateTime.Today) { Horario = DateTime.Now.AddMinutes(-2) };
-                    lista.IngresarTandasInminentes(new List<TipoTanda> { tanda });
-                    Assert.True(EsperarQue(() => vencidas == 1, 5000));
-                    Assert.Equal(0, lista.CantEventos);
-                    lista.Dispose();
-                });
-            }
-            finally
-            {
-                ConElPrograma.Comercial(false);
-                Settings.Default.expiraTanda = false;
-            }
+                var lista = new ListaEventosReproduccion();
+                int vencidas = 0;
+                lista.EventoOnAir += (s, e) => vencidas++;
+                Esperar(1500);
+                var tanda = new TipoTanda(m3u, DateTime.Today) { Horario = DateTime.Now.AddMinutes(-2) };
+                lista.IngresarTandasInminentes(new List<TipoTanda> { tanda });
+                Assert.True(EsperarQue(() => vencidas == 1, 5000));
+                Assert.Equal(0, lista.CantEventos);
+                lista.Dispose();
+            });
         }
     }
 }

@@ -1,22 +1,10 @@
-using System;
-using System.Collections;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Windows.Forms;
-using alleTia.controles;
 using alleTia.forms;
-using alleTia.Properties;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class LicenciaTests
+    public class LicenciaTests : Prueba
     {
         const string Rechazo = "La clave de registro no es válida para este e-mail.";
 
@@ -25,73 +13,17 @@ namespace alleTia.Tests
         /// port, announcing the version line given ("{0}" is its address), serving the download;
         /// the program's service setting points at it.
         /// </summary>
-        sealed class Servicio : IDisposable
+        static Servidor Servicio(string version, out string descarga)
         {
-            readonly Process proceso;
-            public readonly string Descarga;
-
-            public Servicio(string version)
-            {
-                var libre = new TcpListener(IPAddress.Loopback, 0);
-                libre.Start();
-                int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
-                libre.Stop();
-                string raiz = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(raiz, "stubs/vendor/freemp3addon_server.py")))
-                    raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-                string carpeta = Path.Combine(Path.GetTempPath(), "alleTiaTest", Guid.NewGuid().ToString("N").Substring(0, 8));
-                Directory.CreateDirectory(carpeta);
-                string datos = Path.Combine(carpeta, "version.txt");
-                Descarga = Path.Combine(carpeta, "nueva.zip");
-                File.WriteAllText(datos, string.Format(version, "http://127.0.0.1:" + puerto) + "\n");
-                File.WriteAllText(Descarga, "instalador de la version nueva");
-                proceso = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                    string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Path.Combine(raiz, "stubs/vendor/freemp3addon_server.py"), puerto, datos, Descarga)) { UseShellExecute = false });
-                Assert.True(EsperarQue(() =>
-                {
-                    try { using (new TcpClient("127.0.0.1", puerto)) return true; } catch (SocketException) { return false; }
-                }));
-                Settings.Default.alleTia_e_FreeMp3AddOn = "http://127.0.0.1:" + puerto + "/FreeMp3AddOn.asmx";
-            }
-
-            public void Dispose()
-            {
-                proceso.Kill();
-                proceso.WaitForExit();
-            }
-        }
-
-        static easyPrincipal Abrir()
-        {
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 1, 15000));
-            return f;
-        }
-
-        /// <summary>
-        /// Closes the main form; the process goes on, so the player's clock, which the program
-        /// stops on closing only while a song plays, is stopped as well.
-        /// </summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            f.Close();
-            ((Air)Campo(f, "aire1")).CloseReproduccion();
-        }
-
-        /// <summary>Runs the action on the dialog of type T once it is open (a modal call follows).</summary>
-        static void AlAbrir<T>(Func<T, bool> accion) where T : Form
-        {
-            var reloj = new Timer { Interval = 100 };
-            reloj.Tick += (s, e) =>
-            {
-                var dialogo = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialogo != null && accion(dialogo)) reloj.Stop();
-            };
-            reloj.Start();
+            int puerto = PuertoLibre();
+            string carpeta = Path.Combine(Path.GetTempPath(), "alleTiaTest", Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(carpeta);
+            string datos = Path.Combine(carpeta, "version.txt");
+            descarga = Path.Combine(carpeta, "nueva.zip");
+            File.WriteAllText(datos, string.Format(version, "http://127.0.0.1:" + puerto) + "\n");
+            File.WriteAllText(descarga, "instalador de la version nueva");
+            Settings.Default.alleTia_e_FreeMp3AddOn = "http://127.0.0.1:" + puerto + "/FreeMp3AddOn.asmx";
+            return new Servidor("/usr/bin/python3", string.Join(" ", Comillas(Path.Combine(Raiz, "stubs/vendor/freemp3addon_server.py")), puerto, Comillas(datos), Comillas(descarga)), puerto);
         }
 
         /// <summary>
@@ -102,21 +34,19 @@ namespace alleTia.Tests
         public void SinCarpetasElArranqueAbreElAsistenteYCreaLasCarpetas()
         {
             string raiz = Path.Combine(Path.GetTempPath(), "alleTiaTest", Guid.NewGuid().ToString("N").Substring(0, 8));
-            Settings.Default.folderDatos = "";
-            Settings.Default.folderMusica = "";
-            bool visto = false;
             UI(() =>
             {
-                AlAbrir<FormPrimevaVez>(w =>
+                easyPrincipal f = null;
+                Dialogo<FormPrimevaVez>(() =>
+                {
+                    new datos();
+                    f = new easyPrincipal();
+                }, w =>
                 {
                     ((Control)Campo(w, "txtDatos")).Text = Path.Combine(raiz, "datos");
                     ((Control)Campo(w, "txtMusica")).Text = Path.Combine(raiz, "musica");
                     Llamar(w, "botAceptar_Click", null, EventArgs.Empty);
-                    return visto = true;
                 });
-                new datos();
-                var f = new easyPrincipal();
-                Assert.True(visto);
                 Assert.Equal(Path.Combine(raiz, "datos"), Settings.Default.folderDatos);
                 Assert.Equal(Path.Combine(raiz, "musica"), Settings.Default.folderMusica);
                 foreach (string carpeta in new[] { Settings.Default.folderDatos, Settings.Default.folderMusica, Settings.Default.folderArte,
@@ -136,15 +66,13 @@ namespace alleTia.Tests
             {
                 var f = Abrir();
                 string version = null;
-                AlAbrir<AboutForm>(a =>
+                Dialogo<AboutForm>(() => Llamar(f, "botAbout_ItemClick", null, null), a =>
                 {
-                    version = ((Control)Campo(a, "lblVersion")).Text;
+                    version = Texto(a, "lblVersion");
                     ((SimpleButton)Campo(a, "botCerrar")).PerformClick();
-                    return true;
+                    Assert.False(a.Visible);
                 });
-                Llamar(f, "botAbout_ItemClick", null, null);
                 Assert.StartsWith("Versión ", version);
-                Assert.Empty(Application.OpenForms.OfType<AboutForm>());
                 Cerrar(f);
             });
         }
@@ -158,13 +86,13 @@ namespace alleTia.Tests
         public void ActivarVersionComercialRechazaElRegistro()
         {
             Carpetas();
-            using (new Servicio("20|9.9|01/01/2030|{0}/g.zip|{0}/c.zip"))
+            using (Servicio("20|9.9|01/01/2030|{0}/g.zip|{0}/c.zip", out _))
                 UI(() =>
                 {
                     var f = Abrir();
-                    var mensajes = new System.Collections.Generic.List<string>();
+                    var mensajes = new List<string>();
                     int vueltas = 0;
-                    AlAbrir<formRegistro>(r =>
+                    Dialogo<formRegistro>(() => Llamar(f, "botActivar_ItemClick", null, null), r =>
                     {
                         var registro = (configComercial)Campo(r, "configComercial1");
                         var resultado = (Control)Campo(registro, "labelResult");
@@ -180,10 +108,8 @@ namespace alleTia.Tests
                         Llamar(registro, "simpleButton1_Click", null, EventArgs.Empty);
                         return false;
                     });
-                    Llamar(f, "botActivar_ItemClick", null, null);
                     Assert.Equal(new[] { "error de registro.", Rechazo }, mensajes);
                     Assert.False(File.Exists(activador.GetFn()));
-                    activador.YaReviseDLL = false;
                     Assert.False(activador.isComercial());
                     Cerrar(f);
                 });
@@ -202,30 +128,17 @@ namespace alleTia.Tests
             string bajado = Path.Combine(bajadas, "alleTia-nueva.zip");
             bool habiaBajadas = Directory.Exists(bajadas);
             Directory.CreateDirectory(bajadas);   // as on the desktop the download goes to
-            Settings.Default.AutoMusica = false;
-            Settings.Default.emailDescarga = "";
-            using (var servicio = new Servicio("20|9.9|01/01/2030|{0}/descargas/alleTia-nueva.zip|{0}/descargas/comercial.zip"))
-                UI(() =>
-                {
-                    var f = Abrir();
-                    var aire = (Air)Campo(f, "aire1");
-                    var boton = (BarItem)Campo(f, "botDescargar");
-                    ((ListaReproduccion)Campo(f, "list1")).AddDobleClick(cancion);
-                    Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
-                    Fijar(f, "_cancionesContadas", 149);
-                    Assert.Equal(BarItemVisibility.Never, boton.Visibility);
-                    // behind the notice-file check that every song start makes in the free edition
-                    object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
-                    Fijar(typeof(activador), "YaReviseDLL", true);
-                    Fijar(typeof(activador), "tieneLicencia", true);
-                    try { Llamar(aire, "botPlay_Click", null, EventArgs.Empty); }
-                    finally
+            try
+            {
+                using (Servicio("20|9.9|01/01/2030|{0}/descargas/alleTia-nueva.zip|{0}/descargas/comercial.zip", out string servida))
+                    UI(() =>
                     {
-                        Fijar(typeof(activador), "YaReviseDLL", revisado);
-                        Fijar(typeof(activador), "tieneLicencia", licencia);
-                    }
-                    try
-                    {
+                        var f = Abrir();
+                        var boton = (BarItem)Campo(f, "botDescargar");
+                        Fijar(f, "_cancionesContadas", 149);
+                        Assert.Equal(BarItemVisibility.Never, boton.Visibility);
+                        Sonar(f, cancion);
+                        Comercial(false);   // the licence check passed only for the song start
                         Assert.True(EsperarQue(() => boton.Visibility == BarItemVisibility.Always));
 
                         Llamar(f, "botDescargar_ItemClick", null, null);
@@ -237,18 +150,17 @@ namespace alleTia.Tests
                         Assert.True(EsperarQue(() => bajar.Enabled));
                         bajar.PerformClick();
                         Assert.True(EsperarQue(() => descarga.versionDescargada == 20));
-                        Assert.Equal(File.ReadAllText(servicio.Descarga), File.ReadAllText(bajado));
+                        Assert.Equal(File.ReadAllText(servida), File.ReadAllText(bajado));
                         descarga.Close();
                         Assert.Equal(20, (int)Campo(f, "ID_VERSION_PARA_DESCARGA"));
-                    }
-                    finally
-                    {
-                        Llamar(aire, "botStop_Click", null, EventArgs.Empty);
                         Cerrar(f);
-                        File.Delete(bajado);
-                        if (!habiaBajadas) Directory.Delete(bajadas);
-                    }
-                });
+                    });
+            }
+            finally
+            {
+                File.Delete(bajado);
+                if (!habiaBajadas) Directory.Delete(bajadas);
+            }
         }
     }
 }

@@ -1,14 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
@@ -16,95 +6,10 @@ namespace alleTia.Tests
     /// The play list, its lists on disk (m3u, pls, seq, rot), the list and marks editors, the red
     /// list and celestes, driven from the main form as a user drives them.
     /// </summary>
-    public class ListasTests
+    public class ListasTests : Prueba
     {
-        /// <summary>The main form as Main builds it, behind the notice-file check, started and shown.</summary>
-        internal static easyPrincipal Arrancar()
-        {
-            new datos();
-            Fijar(typeof(misFavoritos), "_fav", null);   // a new process has read no favourites yet
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 5, 15000));
-            return f;
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs that open next, one per entry and in order: "Yes", "Save" or
-        /// "OK" presses that button; "Save:path" first types the path as the file name.
-        /// </summary>
-        internal static void Responder(params string[] respuestas)
-        {
-            var pendientes = new Queue<string>(respuestas);
-            Form ultimo = null;
-            var t = new Timer { Interval = 150 };
-            t.Tick += (s, e) =>
-            {
-                string[] r = pendientes.Peek().Split(new[] { ':' }, 2);
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != ultimo && x.Modal && Botones(x).Any(b => b.Text == r[0]));
-                if (f == null) return;
-                ultimo = f;
-                pendientes.Dequeue();
-                if (pendientes.Count == 0) { t.Stop(); t.Dispose(); }
-                if (r.Length > 1) f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = r[1];
-                Botones(f).First(b => b.Text == r[0]).PerformClick();
-            };
-            t.Start();
-        }
-
-        static IEnumerable<Button> Botones(Control c)
-        {
-            foreach (Control h in c.Controls)
-            {
-                if (h is Button) yield return (Button)h;
-                foreach (Button b in Botones(h)) yield return b;
-            }
-        }
-
-        /// <summary>
-        /// Runs the action inside the modal form titled so once it opens, then closes the form.
-        /// A failure inside comes back from Fallo.
-        /// </summary>
-        internal class Dentro
-        {
-            public Exception Fallo;
-            public Dentro(string titulo, Action<Form> accion)
-            {
-                var t = new Timer { Interval = 200 };
-                t.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Text.StartsWith(titulo));
-                    if (f == null) return;
-                    t.Stop(); t.Dispose();
-                    try { accion(f); } catch (Exception ex) { Fallo = ex; }
-                    f.Close();
-                };
-                t.Start();
-            }
-        }
-
-        /// <summary>
-        /// Runs the action with the licence check's cached answer set to "commercial", so an item
-        /// going on air skips the free version's notice-file check (which closes the program here).
-        /// </summary>
-        internal static void ComoComercial(Action accion)
-        {
-            object tiene = Campo(typeof(activador), "tieneLicencia");
-            bool revisado = activador.YaReviseDLL;
-            Fijar(typeof(activador), "tieneLicencia", true);
-            activador.YaReviseDLL = true;
-            try { accion(); }
-            finally
-            {
-                Fijar(typeof(activador), "tieneLicencia", tiene);
-                activador.YaReviseDLL = revisado;
-            }
-        }
-
         /// <summary>The screen point of a row of a grid (or below the rows when fila is -1).</summary>
-        internal static Point PuntoDeFila(DevExpress.XtraGrid.GridControl grid, DevExpress.XtraGrid.Views.Grid.GridView vista, int fila)
+        static Point PuntoDeFila(DevExpress.XtraGrid.GridControl grid, DevExpress.XtraGrid.Views.Grid.GridView vista, int fila)
         {
             for (int y = 0; y < grid.Height; y++)
             {
@@ -116,7 +21,7 @@ namespace alleTia.Tests
         }
 
         /// <summary>Drops data on a grid as a drag from elsewhere would: enter, over the point, drop.</summary>
-        internal static void Soltar(object control, DevExpress.XtraGrid.GridControl grid, DataObject datos, Point punto, DragDropEffects efecto)
+        static void Soltar(object control, DevExpress.XtraGrid.GridControl grid, DataObject datos, Point punto, DragDropEffects efecto)
         {
             var a = new DragEventArgs(datos, 0, punto.X, punto.Y, efecto, efecto);
             Llamar(control, "grid_DragEnter", grid, a);
@@ -124,13 +29,8 @@ namespace alleTia.Tests
             Llamar(control, "grid_DragDrop", grid, a);
         }
 
-        internal static List<string> Filas(ListaReproduccion lista)
-        {
-            return ((IEnumerable<TipoReproduccion>)Campo(lista, "dt")).Select(t => t.FileName).ToList();
-        }
-
         /// <summary>Programación with one show, from an hour ago to two hours ahead, playing the given format.</summary>
-        internal static void Programa(string formato)
+        static void Programa(string formato)
         {
             var st = new DevExpress.XtraScheduler.SchedulerStorage();
             var a = st.CreateAppointment(DevExpress.XtraScheduler.AppointmentType.Normal);
@@ -143,21 +43,21 @@ namespace alleTia.Tests
         }
 
         /// <summary>An inactive event playing the given file, saved in eventos.xml.</summary>
-        internal static void Evento(string archivo)
+        static void Evento(string archivo)
         {
             var ev = new Eventos();
             ev.Items.Add(new EventoMaker { Archivo = archivo, Nombre = Path.GetFileName(archivo), Inactivo = true, Tipo = EventoAccion.ReproducirAudio, Desde = DateTime.Now, Hasta = DateTime.Now.AddDays(1) });
             ev.Save();
         }
 
-        internal static string ArchivoDeEvento()
+        static string ArchivoDeEvento()
         {
             var ev = new Eventos();
             ev.Load();
             return ev.Items[0].Archivo;
         }
 
-        internal static string FormatoProgramado(easyPrincipal f)
+        static string FormatoProgramado(easyPrincipal f)
         {
             var prog = (Programacion)Campo(f, "programacion1");
             var agenda = (DevExpress.XtraScheduler.SchedulerControl)Campo(prog, "schedulerControl1");
@@ -177,10 +77,10 @@ namespace alleTia.Tests
             Evento(lista);
             UI(() =>
             {
-                var f = Arrancar();
-                var arbol = ArbolTests.AbrirArbol(f, "arbol3");
-                ArbolTests.Arbol(arbol).FocusedNode = ArbolTests.Nodo(arbol, lista);
-                var dentro = new Dentro("Editor de listas", form =>
+                var f = Abrir();
+                var arbol = AbrirArbol(f, "arbol3");
+                Arbol(arbol).FocusedNode = Nodo(arbol, lista);
+                Dialogo<Form>(() => Llamar(arbol, "treeList1_DoubleClick", Arbol(arbol), EventArgs.Empty), form =>
                 {
                     var editor = form.Controls.OfType<EditorDeListas>().Single();
                     var filas = (IList<ClassFuente>)Campo(editor, "dt");
@@ -209,21 +109,19 @@ namespace alleTia.Tests
                     Responder("Save:" + nueva);
                     Llamar(editor, "botRename_ItemClick", null, null);
                 });
-                Llamar(arbol, "treeList1_DoubleClick", ArbolTests.Arbol(arbol), EventArgs.Empty);
-                if (dentro.Fallo != null) throw dentro.Fallo;
 
                 Assert.False(File.Exists(lista));
                 Assert.Equal(new[] { c, b }, ClassM3U.getAudiosFromM3U(nueva));
                 Assert.Equal(nueva, FormatoProgramado(f));
                 Assert.Equal(nueva, ArchivoDeEvento());
-                f.Close();
+                Cerrar(f);
             });
         }
 
         /// <summary>Opens the marks editor on the list's first row, as its menu "Editar..." does.</summary>
-        internal static alleTia.forms.FormEditorMarcas EditarMarcas(easyPrincipal f, params string[] respuestas)
+        static alleTia.forms.FormEditorMarcas EditarMarcas(easyPrincipal f, params string[] respuestas)
         {
-            var lista = (ListaReproduccion)Campo(f, "list1");
+            var lista = Lista(f);
             ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1")).FocusedRowHandle = 0;
             Responder(respuestas);
             Llamar(lista, "editarFinalDeCancionToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -239,8 +137,8 @@ namespace alleTia.Tests
             string tema = Wav(Path.Combine(raiz, "musica"), "tema.wav", 8);
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 lista.AddDobleClick(tema);
                 Assert.True(EsperarQue(() => Filas(lista).Count == 1));
 
@@ -265,12 +163,12 @@ namespace alleTia.Tests
 
                 // the player starts the song at its start mark and leaves it at its end mark
                 var aire = (Air)Campo(f, "aire1");
-                ComoComercial(() => aire.playAhora(fila));
+                Comercial();
+                aire.playAhora(fila);
                 var actual = (Song)Campo(aire, "_actual");
                 Assert.Equal(Un4seen.Bass.Bass.BASS_ChannelSeconds2Bytes(actual.stream, tags.Start), actual.StartTrackPos);
                 Assert.Equal(Un4seen.Bass.Bass.BASS_ChannelSeconds2Bytes(actual.stream, tags.NextTrack), actual.NextTrackPos);
-                Responder("Yes");
-                f.Close();
+                Cerrar(f);
             });
         }
 
@@ -289,8 +187,8 @@ namespace alleTia.Tests
             arte.Save();
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 lista.AddDobleClick(viejo);
                 Assert.True(EsperarQue(() => Filas(lista).Count == 1));
 
@@ -309,7 +207,7 @@ namespace alleTia.Tests
                 tags.readInformacion();
                 Assert.Equal(1, tags.Start);
                 Assert.Equal(6, tags.NextTrack);
-                f.Close();
+                Cerrar(f);
             });
         }
 
@@ -325,32 +223,24 @@ namespace alleTia.Tests
             ClassListaRoja.Instance.Add(temas[0]);
             ClassListaRoja.Instance.Add(temas[1]);
             Settings.Default.AutoMusica = true;
-            try
+            UI(() =>
             {
-                UI(() =>
-                {
-                    var f = Arrancar();
-                    var lista = (ListaReproduccion)Campo(f, "list1");
-                    // five asked for: only the four songs neither red nor picked before can come
-                    Assert.True(EsperarQue(() => Filas(lista).Count == 4, 15000));
-                    Esperar(2000);
-                    Assert.Equal(temas.Skip(2).OrderBy(t => t), Filas(lista).OrderBy(t => t));
-                    Assert.Equal(formato, Settings.Default.FormatoActual);
+                var f = Abrir();
+                var lista = Lista(f);
+                // five asked for: only the four songs neither red nor picked before can come
+                Assert.True(EsperarQue(() => Filas(lista).Count == 4, 15000));
+                Esperar(2000);
+                Assert.Equal(temas.Skip(2).OrderBy(t => t), Filas(lista).OrderBy(t => t));
+                Assert.Equal(formato, Settings.Default.FormatoActual);
 
-                    // the programmed list vanished: the fill-in format (the music folder) completes
-                    File.Delete(formato);
-                    lista.Clear();
-                    Assert.True(EsperarQue(() => Filas(lista).Count == 4, 15000));
-                    Assert.Equal(temas.Skip(2).OrderBy(t => t), Filas(lista).OrderBy(t => t));
-                    Assert.Equal(Settings.Default.folderMusica, Settings.Default.FormatoParaCompletar);
-                    f.Close();
-                });
-            }
-            finally
-            {
-                Settings.Default.AutoMusica = false;
-                Settings.Default.FormatoParaCompletar = "";
-            }
+                // the programmed list vanished: the fill-in format (the music folder) completes
+                File.Delete(formato);
+                lista.Clear();
+                Assert.True(EsperarQue(() => Filas(lista).Count == 4, 15000));
+                Assert.Equal(temas.Skip(2).OrderBy(t => t), Filas(lista).OrderBy(t => t));
+                Assert.Equal(Settings.Default.folderMusica, Settings.Default.FormatoParaCompletar);
+                Cerrar(f);
+            });
         }
 
         [Fact]
@@ -393,12 +283,12 @@ namespace alleTia.Tests
             ClassM3U.saveAsM3U(Path.Combine(Settings.Default.folderListas, "favoritos.m3u"), new List<string> { a, c });
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 var aire = (Air)Campo(f, "aire1");
                 var rojos = ClassListaRoja.Instance;
-                var arbol = ArbolTests.AbrirArbol(f);
-                ArbolTests.Nodo(arbol, rock).Expanded = true;
+                var arbol = AbrirArbol(f);
+                Nodo(arbol, rock).Expanded = true;
                 var buscador = (MusicSearch)Campo(f, "musicSearch1");
                 Func<string, int> enBuscador = t => ((List<MusicClass>)Campo(buscador, "_canciones")).Single(m => m.FullName == t).Bandera;
                 Func<string, int> enFavoritos = t => misFavoritos.getFavoritos().Single(m => m.FullName == t).Bandera;
@@ -407,21 +297,19 @@ namespace alleTia.Tests
                 // a favourite queued in the list is celeste among the favourites
                 Assert.True(lista.AddFavorito(c));
                 Assert.Equal(2, enFavoritos(c));
-                Assert.Equal(10, ArbolTests.Nodo(arbol, c).StateImageIndex);
+                Assert.Equal(10, Nodo(arbol, c).StateImageIndex);
 
                 // the song that goes on air turns red everywhere and the list refuses it
-                ComoComercial(() => aire.playAhora(new TipoReproduccion(a)));
+                Comercial();
+                aire.playAhora(new TipoReproduccion(a));
                 Assert.True(rojos.esRoja(a));
-                Assert.Equal(4, ArbolTests.Nodo(arbol, a).StateImageIndex);
+                Assert.Equal(4, Nodo(arbol, a).StateImageIndex);
                 Assert.Equal(3, enFavoritos(a));
                 Assert.Equal(4, enBuscador(a));
                 Assert.False(lista.AddCancion(a, true));
 
                 // the general configuration sizes the list: with 5, a leaves when the sixth plays
-                var config = Campo(f, "config1");
-                Llamar(config, "navInicio_LinkClicked", null, null);
-                var general = ((DevExpress.XtraEditors.SplitContainerControl)Campo(config, "split")).Panel2.Controls.OfType<ConfigGeneral>().Single();
-                var tamaño = (DevExpress.XtraEditors.SpinEdit)Campo(general, "spinRojos");
+                var tamaño = (DevExpress.XtraEditors.SpinEdit)Campo(Pagina<ConfigGeneral>(f, "navInicio"), "spinRojos");
                 tamaño.EditValue = 6m;
                 Assert.Equal(6, rojos.Cantidad);
                 Responder("Yes");   // "desea quitar 1 audios de la lista roja?"
@@ -430,17 +318,17 @@ namespace alleTia.Tests
                 foreach (string t in new[] { b }.Concat(otras))
                 {
                     Assert.True(rojos.esRoja(a));
-                    ComoComercial(() => aire.playAhora(new TipoReproduccion(t)));
+                    aire.playAhora(new TipoReproduccion(t));
                 }
                 Assert.False(rojos.esRoja(a));
-                Assert.Equal(3, ArbolTests.Nodo(arbol, a).StateImageIndex);
+                Assert.Equal(3, Nodo(arbol, a).StateImageIndex);
                 Assert.Equal(3, enBuscador(a));
 
                 // "Reiniciar Lista Roja" empties it
                 Responder("Yes");
                 Llamar(f, "botListaRojaReset_ItemClick", null, null);
                 Assert.Empty(rojos.listaRoja);
-                Assert.Equal(3, ArbolTests.Nodo(arbol, b).StateImageIndex);
+                Assert.Equal(3, Nodo(arbol, b).StateImageIndex);
                 Assert.True(lista.AddCancion(b, true));
 
                 // "Reiniciar Antirepeat" forgets where rotations of lists go on
@@ -449,8 +337,7 @@ namespace alleTia.Tests
                 Llamar(f, "botAntirepeatReset_ItemClick", null, null);
                 Assert.Equal(0, Antirepeat.ObtenerIndice(rock));
 
-                Responder("Yes");
-                f.Close();
+                Cerrar(f);
             });
         }
 
@@ -462,8 +349,8 @@ namespace alleTia.Tests
             string dos = Wav(Path.Combine(raiz, "musica"), "dos.wav", 3);
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 lista.AddDobleClick(uno);
                 Assert.True(EsperarQue(() => Filas(lista).Count == 1));
                 lista.AddDobleClick(dos);
@@ -472,20 +359,20 @@ namespace alleTia.Tests
                 f.Size = new Size(1100, 650);
                 ((DevExpress.XtraEditors.SplitContainerControl)Campo(f, "splitMain")).SplitterPosition = 333;
                 Llamar(f, "botApple_ItemClick", null, null);
-                f.Close();
+                Cerrar(f);
             });
             Assert.Equal(new[] { "0|" + uno, "0|" + dos }, File.ReadAllLines(Path.Combine(Settings.Default.folderDatos, "aire.lst")));
             File.Delete(uno);   // gone before the next start: the player, asking for its next, skips it
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 Assert.Equal(new[] { dos }, Filas(lista));
                 Assert.Equal(new Point(30, 20), f.Location);
                 Assert.Equal(new Size(1100, 650), f.Size);
                 Assert.Equal(333, ((DevExpress.XtraEditors.SplitContainerControl)Campo(f, "splitMain")).SplitterPosition);
                 Assert.Equal("McSkin", DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveSkinName);
-                f.Close();
+                Cerrar(f);
             });
         }
 
@@ -498,8 +385,8 @@ namespace alleTia.Tests
             ClassM3U.saveAsM3U(Path.Combine(Settings.Default.folderListas, "favoritos.m3u"), new List<string> { d });
             UI(() =>
             {
-                var f = Arrancar();
-                var lista = (ListaReproduccion)Campo(f, "list1");
+                var f = Abrir();
+                var lista = Lista(f);
                 var grid = (DevExpress.XtraGrid.GridControl)Campo(lista, "grid");
                 var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1");
                 lista.AddDobleClick(a);
@@ -536,7 +423,7 @@ namespace alleTia.Tests
 
                 lista.Clear();
                 Assert.Empty(Filas(lista));
-                f.Close();
+                Cerrar(f);
             });
         }
     }

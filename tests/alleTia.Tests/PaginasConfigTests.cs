@@ -1,66 +1,16 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
 using alleTia.controles.Configurar;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using Un4seen.Bass;
 using Un4seen.Bass.AddOn.Fx;
 using Un4seen.Bass.Misc;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class PaginasConfigTests
+    public class PaginasConfigTests : Prueba
     {
-        /// <summary>The main form as Main builds it, past the step that joins the Configurar tab.</summary>
-        static easyPrincipal Abrir()
-        {
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 2, 15000));
-            return f;
-        }
-
-        /// <summary>
-        /// Closes the main form. The program ends there; the tests go on in the same process, where
-        /// the closed player's 50 ms timer would keep ticking, so it is stopped as the program's
-        /// CloseReproduccion does.
-        /// </summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            var aire = (Air)Campo(f, "aire1");
-            f.Close();
-            aire.CloseReproduccion();
-        }
-
-        static IEnumerable<NavBarItemLink> Enlaces(Config config) =>
-            ((NavBarControl)Campo(config, "navBarConfig")).Groups.Cast<NavBarGroup>().SelectMany(g => g.ItemLinks.Cast<NavBarItemLink>());
-
-        static Control Panel(Config config) => ((SplitContainerControl)Campo(config, "split")).Panel2;
-
-        /// <summary>Clicks the link of the Configurar tab's navigation bar and returns the page it shows.</summary>
-        static T Pagina<T>(easyPrincipal f, string item) where T : Control
-        {
-            var config = (Config)Campo(f, "config1");
-            var enlace = Enlaces(config).First(l => Campo(l, "Item") == Campo(config, item));
-            Llamar(Campo(enlace, "Item"), "OnLinkClicked", enlace);
-            return Assert.IsType<T>(Assert.Single(Panel(config).Controls.Cast<Control>()));
-        }
-
         /// <summary>
         /// Each of the eleven links of the Configurar tab puts its own page, alone, in the panel.
         /// </summary>
@@ -86,7 +36,7 @@ namespace alleTia.Tests
                 {
                     var item = (NavBarItem)Campo(enlace, "Item");
                     Llamar(item, "OnLinkClicked", enlace);
-                    Assert.IsType(esperado[item.Caption], Assert.Single(Panel(config).Controls.Cast<Control>()));
+                    Assert.IsType(esperado[item.Caption], PaginaActual(config));
                     vistos.Add(item.Caption);
                 }
                 Assert.Equal(esperado.Keys.OrderBy(k => k), vistos.OrderBy(k => k));
@@ -102,7 +52,6 @@ namespace alleTia.Tests
         public void ElSilencioSeGuardaYLlegaAlDetectorDelAire()
         {
             Carpetas();
-            Settings.Default.DetectarSilencio = false;   // as installed
             UI(() =>
             {
                 var f = Abrir();
@@ -111,8 +60,6 @@ namespace alleTia.Tests
                 ((SpinEdit)Campo(pagina, "spinSegundos")).EditValue = 6;
                 ((TrackBarControl)Campo(pagina, "umbral")).Value = 80;
                 Assert.True(datos.DebeReleerDetectorSilencio);
-                var tabs = (DevExpress.XtraTab.XtraTabControl)Campo(f, "tabDerecha");
-                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Campo(f, "tabConfigurar");
                 var aire = Campo(f, "aire1");
                 Assert.True(EsperarQue(() => !datos.DebeReleerDetectorSilencio, 5000));
                 Assert.True((bool)Campo(aire, "_DetectarSilencio"));
@@ -124,7 +71,6 @@ namespace alleTia.Tests
                 Assert.True(((CheckEdit)Campo(otra, "checkDetectar")).Checked);
                 Assert.Equal(6m, ((SpinEdit)Campo(otra, "spinSegundos")).EditValue);
                 Assert.Equal(80, ((TrackBarControl)Campo(otra, "umbral")).Value);
-                ((CheckEdit)Campo(pagina, "checkDetectar")).Checked = false;
                 Cerrar(f);
             });
         }
@@ -198,11 +144,7 @@ namespace alleTia.Tests
         public void ElSateliteAutomaticoAbreSuConexionAlReiniciar()
         {
             Carpetas();
-            Settings.Default.SateliteAutoConn = "";   // as installed
-            var oyente = new TcpListener(IPAddress.Loopback, 0);
-            oyente.Start();
-            int puerto = ((IPEndPoint)oyente.LocalEndpoint).Port;
-            oyente.Stop();   // nothing answers there: the satellite only tries
+            int puerto = PuertoLibre();   // nothing answers there: the satellite only tries
             var conexiones = new TipoConexiones();
             foreach (string nombre in new[] { "Uno", "Dos" })
                 conexiones.Items.Add(new TipoConexion { NombreInterno = nombre, Internet = true, Url = "http://127.0.0.1:" + puerto + "/" + nombre });
@@ -229,9 +171,6 @@ namespace alleTia.Tests
                 var sat = Campo(f, "sat1");
                 Assert.NotNull(sat);
                 Assert.Equal(new[] { "Dos" }, ((List<TipoConexion>)Campo(sat, "Conn")).Select(c => c.NombreInterno));
-                Settings.Default.SateliteAutoRun = false;
-                Settings.Default.SateliteAutoConn = "";
-                Settings.Default.Save();
                 Cerrar(f);
             });
         }
@@ -245,7 +184,6 @@ namespace alleTia.Tests
         public void LosProcesadoresSeAplicanAlMezcladorDeSalida()
         {
             Carpetas();
-            Settings.Default.proComprON = Settings.Default.proStereoON = Settings.Default.proDampON = false;   // as installed
             UI(() =>
             {
                 var f = Abrir();
@@ -301,15 +239,7 @@ namespace alleTia.Tests
                 var f = Abrir();
                 Llamar(f, "barButtonItem1_ItemClick", null, null);
                 var reset = Application.OpenForms.OfType<FormBorrarCuentaReproducciones>().Single();
-                var reloj = new Timer { Interval = 100 };
-                reloj.Tick += (s, e) =>
-                {
-                    var pregunta = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
-                    if (pregunta == null) return;
-                    reloj.Stop();
-                    pregunta.DialogResult = DialogResult.Yes;
-                };
-                reloj.Start();
+                Responder("Yes");
                 Llamar(reset, "botComenzar_Click", null, EventArgs.Empty);
                 Assert.True(EsperarQue(() => ((LabelControl)Campo(reset, "lblEstado")).Text.StartsWith("Listo")));
                 reset.Close();

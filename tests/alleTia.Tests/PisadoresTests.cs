@@ -1,40 +1,9 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class PisadoresTests
+    public class PisadoresTests : Prueba
     {
-        static easyPrincipal Abrir()
-        {
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 1, 15000));
-            return f;
-        }
-
-        /// <summary>
-        /// Closes the main form; the process goes on, so the player's clock, which the program
-        /// stops on closing only while a song plays, is stopped as well.
-        /// </summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            f.Close();
-            ((Air)Campo(f, "aire1")).CloseReproduccion();
-        }
-
         /// <summary>
         /// A rule made in the Pisadores tab for a folder is saved, read back by the next start, and
         /// when a song of that folder plays its jingle goes over the intro: the tile's mixer plays
@@ -47,23 +16,16 @@ namespace alleTia.Tests
             string otra = Wav(Path.Combine(musica, "Pop"), "otra.wav", 20);
             string tema = Wav(Path.Combine(musica, "Rock"), "tema.wav", 20);
             string jingle = Wav(Settings.Default.folderArte, "jingle.wav", 2);
-            Settings.Default.AutoMusica = false;
             UI(() =>
             {
                 var f = Abrir();
-                var reloj = new Timer { Interval = 100 };
-                reloj.Tick += (s, e) =>
+                Dialogo<EditorReglas>(() => Llamar(Campo(f, "ucPisadores1"), "botNueva_Click", null, EventArgs.Empty), editor =>
                 {
-                    var editor = Application.OpenForms.OfType<EditorReglas>().FirstOrDefault();
-                    if (editor == null) return;
-                    reloj.Stop();
                     // what the folder and jingle pickers hand over when they return OK
                     Llamar(editor, "setPisar", Path.Combine(musica, "Rock"), 1);
                     Llamar(editor, "setPisador", jingle, 0);
                     Llamar(editor, "botGuardar_Click", null, EventArgs.Empty);
-                };
-                reloj.Start();
-                Llamar(Campo(f, "ucPisadores1"), "botNueva_Click", null, EventArgs.Empty);
+                });
                 Assert.Single(ReglasPisador.Instance.Reglas);
                 Cerrar(f);
             });
@@ -72,40 +34,20 @@ namespace alleTia.Tests
             UI(() =>
             {
                 var f = Abrir();
-                var aire = (Air)Campo(f, "aire1");
-                // behind the notice-file check that every song start makes in the free edition
-                object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
-                Fijar(typeof(activador), "YaReviseDLL", true);
-                Fijar(typeof(activador), "tieneLicencia", true);
-                try
-                {
-                    Assert.Single(ReglasPisador.Instance.Reglas);
-                    var lista = (ListaReproduccion)Campo(f, "list1");
-                    lista.AddDobleClick(otra);
-                    lista.AddDobleClick(tema);
-                    Assert.True(EsperarQue(() => ((IList)Campo(lista, "dt")).Count == 2));
-                    Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
-                    int volumen = aire.getVolumen();
+                Assert.Single(ReglasPisador.Instance.Reglas);
+                int volumen = ((Air)Campo(f, "aire1")).getVolumen();
+                var aire = Sonar(f, otra, tema);
+                Esperar(3000);
+                Assert.True(aire.IsPlaying);
+                Assert.Null(Campo(f, "arte1"));   // no jingle over the other folder's song
+                Assert.Equal(volumen, aire.getVolumen());
 
-                    Llamar(aire, "botPlay_Click", null, EventArgs.Empty);
-                    Esperar(3000);
-                    Assert.True(aire.IsPlaying);
-                    Assert.Null(Campo(f, "arte1"));   // no jingle over the other folder's song
-                    Assert.Equal(volumen, aire.getVolumen());
-
-                    Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == tema));
-                    Llamar(aire, "botNext_MouseUp", null, null);
-                    Assert.True(EsperarQue(() => Campo(f, "arte1") != null &&
-                        ((IEnumerable)Campo(Campo(Campo(f, "arte1"), "mixer1"), "streams")).Cast<object>().Any(m => (string)Campo(m, "filename") == jingle)));
-                    Assert.True(EsperarQue(() => aire.getVolumen() < volumen));
-                }
-                finally
-                {
-                    Fijar(typeof(activador), "YaReviseDLL", revisado);
-                    Fijar(typeof(activador), "tieneLicencia", licencia);
-                    Llamar(aire, "botStop_Click", null, EventArgs.Empty);
-                    Cerrar(f);
-                }
+                Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == tema));
+                Llamar(aire, "botNext_MouseUp", null, null);
+                Assert.True(EsperarQue(() => Campo(f, "arte1") != null &&
+                    ((IEnumerable)Campo(Campo(Campo(f, "arte1"), "mixer1"), "streams")).Cast<object>().Any(m => (string)Campo(m, "filename") == jingle)));
+                Assert.True(EsperarQue(() => aire.getVolumen() < volumen));
+                Cerrar(f);
             });
         }
 

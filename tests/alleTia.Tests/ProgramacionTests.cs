@@ -1,14 +1,7 @@
-using System;
-using System.IO;
-using System.Windows.Forms;
-using alleTia.controles;
 using alleTia.controles.Scheduler;
-using alleTia.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
@@ -16,7 +9,7 @@ namespace alleTia.Tests
     /// The Programación tab: shows made in its week view with the program's own editor, the
     /// format each hour plays, Programas.xml, deleting one airing, zoom and today.
     /// </summary>
-    public class ProgramacionTests
+    public class ProgramacionTests : Prueba
     {
         /// <summary>
         /// "Agregar Programa" through the editor as a user fills it: a show around now, every day,
@@ -25,7 +18,7 @@ namespace alleTia.Tests
         static void CrearPrograma(Programacion prog, string nombre, string carpeta)
         {
             bool quedoAbierto = false;
-            ConElPrograma.AlAbrirse<EditorForm>(ed =>
+            Dialogo<EditorForm>(() => Llamar(prog, "botAdd_Click", null, EventArgs.Empty), ed =>
             {
                 ((TextEdit)Campo(ed, "txtNombrePrograma")).Text = nombre;
                 ((TimeEdit)Campo(ed, "timeEnd")).Time = DateTime.Now.AddMinutes(30);
@@ -38,7 +31,6 @@ namespace alleTia.Tests
                 ((AppointmentFormController)Campo(ed, "controller")).StatusId = 2;
                 Llamar(ed, "botOk_Click", null, EventArgs.Empty);
             });
-            Llamar(prog, "botAdd_Click", null, EventArgs.Empty);
             Assert.True(quedoAbierto);
         }
 
@@ -55,33 +47,28 @@ namespace alleTia.Tests
             string pop = Path.Combine(raiz, "musica", "pop");
             Wav(rock, "r.wav", 2);
             Wav(pop, "p.wav", 2);
-            Settings.Default.AutoMusica = false;
             Settings.Default.FormatoParaCompletar = pop;   // "Completar con" Carpeta, after its dialog
-            try
+            UI(() =>
             {
-                UI(() =>
-                {
-                    var f = ConElPrograma.Abrir();
-                    var prog = (Programacion)Campo(f, "programacion1");
-                    CrearPrograma(prog, "Rock", rock);
-                    ((CheckEdit)Campo(prog, "chHabilitado")).Checked = true;
-                    Assert.True(Settings.Default.AutoMusica);
-                    Assert.Equal(rock, prog.getFormatoActual());
-                    ConElPrograma.Cerrar(f);
-                });
-                Assert.Contains("Rock", File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "Programas.xml")));
-                Settings.Default.FormatoActual = "";
-                UI(() =>
-                {
-                    var f = ConElPrograma.Abrir();
-                    Assert.Equal(rock, Settings.Default.FormatoActual);
-                    var prog = (Programacion)Campo(f, "programacion1");
-                    Fijar(typeof(datos), "_finalCancionActual", DateTime.Now.AddHours(3));
-                    Assert.Equal(pop, prog.getFormatoActual(true));
-                    ConElPrograma.Cerrar(f);
-                });
-            }
-            finally { Settings.Default.AutoMusica = false; }
+                var f = Abrir();
+                var prog = (Programacion)Campo(f, "programacion1");
+                CrearPrograma(prog, "Rock", rock);
+                ((CheckEdit)Campo(prog, "chHabilitado")).Checked = true;
+                Assert.True(Settings.Default.AutoMusica);
+                Assert.Equal(rock, prog.getFormatoActual());
+                Cerrar(f);
+            });
+            Assert.Contains("Rock", File.ReadAllText(Path.Combine(Settings.Default.folderEventos, "Programas.xml")));
+            Settings.Default.FormatoActual = "";
+            UI(() =>
+            {
+                var f = Abrir();
+                Assert.Equal(rock, Settings.Default.FormatoActual);
+                var prog = (Programacion)Campo(f, "programacion1");
+                Fijar(typeof(datos), "_finalCancionActual", DateTime.Now.AddHours(3));
+                Assert.Equal(pop, prog.getFormatoActual(true));
+                Cerrar(f);
+            });
         }
 
         /// <summary>
@@ -96,28 +83,23 @@ namespace alleTia.Tests
             string pop = Path.Combine(raiz, "musica", "pop");
             Wav(rock, "r.wav", 2);
             Settings.Default.FormatoParaCompletar = pop;
-            try
+            UI(() =>
             {
-                UI(() =>
-                {
-                    var f = ConElPrograma.Abrir();
-                    var prog = (Programacion)Campo(f, "programacion1");
-                    CrearPrograma(prog, "Rock", rock);
-                    ((CheckEdit)Campo(prog, "chHabilitado")).Checked = true;
-                    var sched = (SchedulerControl)Campo(prog, "schedulerControl1");
-                    var hoy = ((SchedulerStorage)Campo(prog, "schedulerStorage1")).GetAppointments(DateTime.Now, DateTime.Now.AddMinutes(1));
-                    sched.SelectedAppointments.Add(hoy[0]);
-                    ConElPrograma.AlAbrirse<DeleteForm>(d => Llamar(d, "botOk_Click", null, EventArgs.Empty));
-                    Llamar(sched, "OnKeyDown", new KeyEventArgs(Keys.Delete));
-                    string archivo = Path.Combine(Settings.Default.folderEventos, "Programas.xml");
-                    Assert.True(EsperarQue(() => File.ReadAllText(archivo).Contains("DeletedOccurrence"), 3000));
-                    Assert.Equal(pop, prog.getFormatoActual());
-                    using (var otra = new Programacion())
-                        Assert.Equal(pop, otra.getFormatoActual());
-                    ConElPrograma.Cerrar(f);
-                });
-            }
-            finally { Settings.Default.AutoMusica = false; }
+                var f = Abrir();
+                var prog = (Programacion)Campo(f, "programacion1");
+                CrearPrograma(prog, "Rock", rock);
+                ((CheckEdit)Campo(prog, "chHabilitado")).Checked = true;
+                var sched = (SchedulerControl)Campo(prog, "schedulerControl1");
+                var hoy = ((SchedulerStorage)Campo(prog, "schedulerStorage1")).GetAppointments(DateTime.Now, DateTime.Now.AddMinutes(1));
+                sched.SelectedAppointments.Add(hoy[0]);
+                Dialogo<DeleteForm>(() => Llamar(sched, "OnKeyDown", new KeyEventArgs(Keys.Delete)), d => Llamar(d, "botOk_Click", null, EventArgs.Empty));
+                string archivo = Path.Combine(Settings.Default.folderEventos, "Programas.xml");
+                Assert.True(EsperarQue(() => File.ReadAllText(archivo).Contains("DeletedOccurrence"), 3000));
+                Assert.Equal(pop, prog.getFormatoActual());
+                using (var otra = new Programacion())
+                    Assert.Equal(pop, otra.getFormatoActual());
+                Cerrar(f);
+            });
         }
 
         /// <summary>Zoom is saved and comes back with the tab; Hoy returns to this week.</summary>
@@ -127,7 +109,7 @@ namespace alleTia.Tests
             Carpetas();
             UI(() =>
             {
-                var f = ConElPrograma.Abrir();
+                var f = Abrir();
                 var prog = (Programacion)Campo(f, "programacion1");
                 var sched = (SchedulerControl)Campo(prog, "schedulerControl1");
                 ((ComboBoxEdit)Campo(prog, "comboZoom")).SelectedIndex = 2;
@@ -137,7 +119,7 @@ namespace alleTia.Tests
                 Assert.Equal(semana.AddDays(7), sched.Start);
                 Llamar(prog, "botHoy_Click", null, EventArgs.Empty);
                 Assert.Equal(semana, sched.Start);
-                ConElPrograma.Cerrar(f);
+                Cerrar(f);
 
                 var otra = new Programacion();
                 Assert.Equal(2, ((ComboBoxEdit)Campo(otra, "comboZoom")).SelectedIndex);

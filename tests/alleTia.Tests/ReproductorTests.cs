@@ -1,82 +1,22 @@
-using System;
-using System.Collections;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Un4seen.Bass;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
-    public class ReproductorTests
+    public class ReproductorTests : Prueba
     {
-        static easyPrincipal Abrir()
-        {
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 1, 15000));
-            return f;
-        }
-
-        /// <summary>Closes the form; the deck's clock is stopped first, as closing does while a song plays.</summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            ((Air)Campo(f, "aire1")).CloseReproduccion();
-            f.Close();
-        }
-
-        static IList Filas(easyPrincipal f) => (IList)Campo(Campo(f, "list1"), "dt");
-
         static Song Actual(Air aire) => (Song)Campo(aire, "_actual");
 
-        static string AlAire(Air aire) => Actual(aire)?.fileName;
+        static string EnElAire(Air aire) => Actual(aire)?.fileName;
 
-        /// <summary>
-        /// Opens the main form, puts the songs in its play list and presses Play. The free edition
-        /// checks the notice file on every aired item and closes, so meanwhile activador's cached
-        /// licence state says it passed; it is put back at the end. The mixer time is 1 s.
-        /// </summary>
+        /// <summary>Opens the main form and runs the test with the songs on air; the mixer time is 1 s.</summary>
         static void Sonando(Action<easyPrincipal, Air> prueba, params string[] canciones)
         {
-            Settings.Default.AutoMusica = false;
-            int mezcla = Settings.Default.tiempoMezclador;
             Settings.Default.tiempoMezclador = 1000;
-            var f = Abrir();
-            var aire = (Air)Campo(f, "aire1");
-            foreach (string c in canciones)
-            {
-                int antes = Filas(f).Count;
-                ((ListaReproduccion)Campo(f, "list1")).AddDobleClick(c);
-                Assert.True(EsperarQue(() => Filas(f).Count == antes + 1));
-            }
-            Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
-            object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
-            Fijar(typeof(activador), "YaReviseDLL", true);
-            Fijar(typeof(activador), "tieneLicencia", true);
-            try
-            {
-                Llamar(aire, "botPlay_Click", null, EventArgs.Empty);
-                prueba(f, aire);
-            }
-            finally
-            {
-                Fijar(typeof(activador), "YaReviseDLL", revisado);
-                Fijar(typeof(activador), "tieneLicencia", licencia);
-                Settings.Default.tiempoMezclador = mezcla;
-                Llamar(aire, "botStop_Click", null, EventArgs.Empty);
-                Cerrar(f);
-            }
+            AlAire(prueba, canciones);
         }
 
         /// <summary>
@@ -110,7 +50,7 @@ namespace alleTia.Tests
                 Assert.Equal(0, vu.Position);
                 Llamar(aire, "botPause_Click", null, EventArgs.Empty);
 
-                Assert.True(EsperarQue(() => AlAire(aire) == dos, 6000));
+                Assert.True(EsperarQue(() => EnElAire(aire) == dos, 6000));
                 Assert.Same(primera, Campo(aire, "_previa"));
                 Assert.True(Bass.BASS_ChannelBytes2Seconds(primera.stream, Bass.BASS_ChannelGetPosition(primera.stream)) < cue);
                 Esperar(300);
@@ -135,14 +75,14 @@ namespace alleTia.Tests
                 Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == dos));
                 Llamar(aire, "botNext_MouseDown", null, null);
                 Llamar(aire, "botNext_MouseUp", null, null);
-                Assert.Equal(dos, AlAire(aire));
+                Assert.Equal(dos, EnElAire(aire));
 
-                var lista = (ListaReproduccion)Campo(f, "list1");
-                Assert.True(EsperarQue(() => Filas(f).Count == 1));
+                var lista = Lista(f);
+                Assert.True(EsperarQue(() => Filas(lista).Count == 1));
                 ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1")).FocusedRowHandle = 0;
                 Llamar(lista, "gridView1_DoubleClick", null, EventArgs.Empty);
-                Assert.Equal(tres, AlAire(aire));
-                Assert.Empty(Filas(f));
+                Assert.Equal(tres, EnElAire(aire));
+                Assert.Empty(Filas(lista));
             }, uno, dos, tres));
         }
 
@@ -160,7 +100,7 @@ namespace alleTia.Tests
                 File.Delete(dos);
                 Assert.True(EsperarQue(() => Campo(aire, "myNext") != null));
                 Assert.Equal(tres, ((TipoReproduccion)Campo(aire, "myNext")).FileName);
-                Assert.True(EsperarQue(() => AlAire(aire) == tres, 6000));
+                Assert.True(EsperarQue(() => EnElAire(aire) == tres, 6000));
             }, uno, dos, tres));
             string registro = File.ReadAllText(Path.Combine(Settings.Default.folderLOG, string.Format("log-{0:yyyy-MM-dd}.txt", DateTime.Now)));
             Assert.Contains("este audio ya no existe : " + dos, registro);

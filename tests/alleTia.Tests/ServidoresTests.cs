@@ -1,20 +1,9 @@
-using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
-using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Windows.Forms;
-using alleTia.clases;
-using alleTia.controles;
-using alleTia.Properties;
-using Xunit;
-using static alleTia.Tests.Entorno;
 
 namespace alleTia.Tests
 {
@@ -24,7 +13,7 @@ namespace alleTia.Tests
     /// reached through http_proxy), pyftpdlib for the FTP upload, icecast2 for streaming and the
     /// satellite. Their configuration and data are in servers/.
     /// </summary>
-    public class ServidoresTests
+    public class ServidoresTests : Prueba
     {
         [Fact]
         public void HTHLeeElTiempoDelServidorDescargaLosAudiosYLosDa()
@@ -43,9 +32,7 @@ namespace alleTia.Tests
             {
                 UI(() =>
                 {
-                    Settings.Default.YahooWHabilitado = false;
-                    Settings.Default.YahooWCode = "0";
-                    var f = Principal();
+                    var f = Abrir();
                     var hth = (ClassHTH)Campo(f, "miHTH");
                     var audios = (List<string>)Campo(hth, "audios");
                     Settings.Default.YahooWHabilitado = true;
@@ -92,10 +79,10 @@ namespace alleTia.Tests
             int puerto = PuertoLibre();
             using (new Servidor("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + puerto + " -w -u radio -P clave -d " + Comillas(sitio), puerto))
             {
-                UI(() => ComoComercial(() =>
+                UI(() =>
                 {
-                    var f = Principal();
-                    Fijar(typeof(ClassFTP), "_checkSum", "");   // no cover sent yet, as in a new process
+                    var f = Abrir();
+                    Comercial();
                     var host = new Form();
                     var config = new alleTia.controles.Configurar.configSubirFTP { Dock = DockStyle.Fill };
                     host.Controls.Add(config);
@@ -122,7 +109,7 @@ namespace alleTia.Tests
                     Assert.True(File.Exists(actual));
                     host.Close();
                     Cerrar(f);
-                }));
+                });
             }
         }
 
@@ -141,9 +128,10 @@ namespace alleTia.Tests
             {
                 using (Icecast(puerto))
                 {
-                    UI(() => ComoComercial(() =>
+                    UI(() =>
                     {
-                        var f = Principal();
+                        var f = Abrir();
+                        Comercial();
                         var servidores = new StreamingServidores();
                         var servidor = new StreamingServidor
                         {
@@ -157,7 +145,6 @@ namespace alleTia.Tests
                         Settings.Default.servidorStreaming = "Local";
                         Settings.Default.fuenteStreaming = 0;
                         Settings.Default.reconectarStreaming = false;
-                        if (StreamingClass.Notificaciones != null) StreamingClass.Notificaciones.Clear();
                         var antes = new alleTia.forms.FormStreaming();   // a dialog opened and closed before
                         antes.Show();
                         antes.Close();
@@ -194,7 +181,7 @@ namespace alleTia.Tests
                             fs.Close();
                         }
                         Cerrar(f);
-                    }));
+                    });
                 }
             }
             finally
@@ -216,7 +203,7 @@ namespace alleTia.Tests
                 {
                     UI(() =>
                     {
-                        var f = Principal();
+                        var f = Abrir();
                         var conexiones = new TipoConexiones();
                         conexiones.Items.Add(new TipoConexion { NombreInterno = "Otra radio", Internet = true, Url = url, TipoEspera = 0, Volumen = 80, DTMF_Conexion = "", DTMF_Corte = "", StreamingTextoFijo = "" });
                         conexiones.Save();
@@ -246,82 +233,12 @@ namespace alleTia.Tests
             }
         }
 
-        // ----- the program, as Main builds it, behind the licence and notice-file checks -----
-
-        static easyPrincipal Principal()
-        {
-            // As in a new process: the main forms of earlier tests leave their handlers on these
-            // static events, and no streaming server has been chosen yet.
-            Fijar(typeof(StreamingClass), "aw", null);
-            Fijar(typeof(statusClass), "SendStatusEvent", null);
-            StreamingClass.servidorActual = null;
-            new datos();
-            var f = new easyPrincipal();
-            Fijar(f, "_saleCancelando", false);
-            Llamar(f, "onInicioSetPantalla");
-            f.Show();
-            Assert.True(EsperarQue(() => (int)Campo(f, "_pasoInicial") >= 5, 15000));
-            return f;
-        }
-
-        /// <summary>Closes without the "are you sure" question a playing deck asks.</summary>
-        static void Cerrar(easyPrincipal f)
-        {
-            Fijar(f, "_saleCancelando", true);
-            f.Close();
-        }
-
-        /// <summary>
-        /// Runs with activador's cached licence state saying it passed: the free edition checks
-        /// the notice file on every aired item and closes. It is put back at the end.
-        /// </summary>
-        static void ComoComercial(Action accion)
-        {
-            object revisado = Campo(typeof(activador), "YaReviseDLL"), licencia = Campo(typeof(activador), "tieneLicencia");
-            Fijar(typeof(activador), "YaReviseDLL", true);
-            Fijar(typeof(activador), "tieneLicencia", true);
-            try { accion(); }
-            finally
-            {
-                Fijar(typeof(activador), "YaReviseDLL", revisado);
-                Fijar(typeof(activador), "tieneLicencia", licencia);
-            }
-        }
-
         static void Evento(easyPrincipal f, EventoAccion accion, string conexion)
         {
             Llamar(f, "onEventoInmediato", null, new ListaDobleClickEventArgs(new TipoReproduccion(accion, conexion)));
         }
 
-        static string Texto(object o, string control)
-        {
-            return ((Control)Campo(o, control)).Text;
-        }
-
-        // ----- servers -----
-
-        static string Raiz
-        {
-            get
-            {
-                var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!Directory.Exists(Path.Combine(d.FullName, "stubs", "responder"))) d = d.Parent;
-                return d.FullName;
-            }
-        }
-
         static string Servers { get { return Path.Combine(Raiz, "tests", "alleTia.Tests", "servers"); } }
-
-        static string Comillas(string s) { return "\"" + s + "\""; }
-
-        static int PuertoLibre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return puerto;
-        }
 
         static Servidor Icecast(int puerto)
         {
@@ -329,42 +246,6 @@ namespace alleTia.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(config));
             File.WriteAllText(config, File.ReadAllText(Path.Combine(Servers, "icecast", "icecast.xml")).Replace("{PUERTO}", puerto.ToString()));
             return new Servidor("icecast2", "-c " + Comillas(config), puerto);
-        }
-
-        /// <summary>A server process, ready once its port answers; killed at the end.</summary>
-        sealed class Servidor : IDisposable
-        {
-            readonly Process proceso;
-
-            public Servidor(string programa, string argumentos, int puerto)
-            {
-                proceso = Process.Start(new ProcessStartInfo(programa, argumentos)
-                {
-                    UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
-                });
-                proceso.OutputDataReceived += (s, e) => { };
-                proceso.ErrorDataReceived += (s, e) => { };
-                proceso.BeginOutputReadLine();
-                proceso.BeginErrorReadLine();
-                var fin = DateTime.Now.AddSeconds(15);
-                while (true)
-                {
-                    try { using (new TcpClient("127.0.0.1", puerto)) break; }
-                    catch (SocketException) { }
-                    if (proceso.HasExited || DateTime.Now > fin) throw new Exception(programa + " no arrancó");
-                    Thread.Sleep(100);
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!proceso.HasExited)
-                {
-                    proceso.Kill();
-                    proceso.WaitForExit(5000);
-                }
-                proceso.Dispose();
-            }
         }
 
         /// <summary>
