@@ -82,7 +82,7 @@ namespace alleTia.Tests
                 var arte = Pared(f);
                 Dialogo<PersonalizarGrupoArte>(() => Clic(arte, "personalizarGrupoToolStripMenuItem_Click"), d =>
                 {
-                    var pagina = (configArte)Campo(d, "configArte1");
+                    var pagina = (configArte)Campo(d, "pagina");
                     ((SpinEdit)Campo(pagina, "spinTamaño")).EditValue = 150m;
                     ((ColorEdit)Campo(pagina, "colorFondo")).EditValue = Color.Green;
                     var atenuar = (TrackBarControl)Campo(pagina, "poteAtenuacion");
