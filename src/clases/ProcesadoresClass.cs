@@ -60,6 +60,39 @@ namespace alleTia.clases
         }
 
         /// <summary>
+        /// Writes the values of a compressor preset into c. Indexes outside 0..6 give the default
+        /// preset.
+        /// </summary>
+        public static void PresetCompresor(BASS_BFX_COMPRESSOR2 c, int indexPreset)
+        {
+            switch (indexPreset)
+            {
+                case 0:
+                default:
+                    c.Preset_Default();
+                    break;
+                case 1:
+                    c.Preset_Soft();
+                    break;
+                case 2:
+                    c.Preset_Soft2();
+                    break;
+                case 3:
+                    c.Preset_Medium();
+                    break;
+                case 4:
+                    c.Preset_Hard();
+                    break;
+                case 5:
+                    c.Preset_Hard2();
+                    break;
+                case 6:
+                    c.Preset_HardCommercial();
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Enables or disables the effect first and returns if nothing is attached. Indexes outside
         /// 0..6 fall back to the default preset.
         /// </summary>
@@ -74,31 +107,7 @@ namespace alleTia.clases
             // only logged, together with the BASS error code.
             if (Bass.BASS_FXGetParameters(_fxComp, c))
             {
-                switch (indexPreset)
-                {
-                    case 0:
-                    default:
-                        c.Preset_Default();
-                        break;
-                    case 1:
-                        c.Preset_Soft();
-                        break;
-                    case 2:
-                        c.Preset_Soft2();
-                        break;
-                    case 3:
-                        c.Preset_Medium();
-                        break;
-                    case 4:
-                        c.Preset_Hard();
-                        break;
-                    case 5:
-                        c.Preset_Hard2();
-                        break;
-                    case 6:
-                        c.Preset_HardCommercial();
-                        break;
-                }
+                PresetCompresor(c, indexPreset);
 
                 if (!Bass.BASS_FXSetParameters(_fxComp, c))
                 {

@@ -73,31 +73,7 @@ namespace alleTia.controles.Configurar
         private static BASS_BFX_COMPRESSOR2 presetCompresor(int indexPreset)
         {
             BASS_BFX_COMPRESSOR2 c = new BASS_BFX_COMPRESSOR2();
-            switch (indexPreset)
-            {
-                case 0:
-                default:
-                    c.Preset_Default();
-                    break;
-                case 1:
-                    c.Preset_Soft();
-                    break;
-                case 2:
-                    c.Preset_Soft2();
-                    break;
-                case 3:
-                    c.Preset_Medium();
-                    break;
-                case 4:
-                    c.Preset_Hard();
-                    break;
-                case 5:
-                    c.Preset_Hard2();
-                    break;
-                case 6:
-                    c.Preset_HardCommercial();
-                    break;
-            }
+            ProcesadoresClass.PresetCompresor(c, indexPreset);
             return c;
         }
 
