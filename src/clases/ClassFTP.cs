@@ -226,6 +226,7 @@ namespace alleTia.clases
                     using (StreamReader sr = new StreamReader(path, Encoding.UTF8))
                     {
                         ActualEnviado = sr.ReadToEnd();
+                        sr.Close();
 
                         // StreamReader drops any BOM and Encoding.UTF8.GetBytes adds none, so the
                         // remote text is UTF-8 without a BOM.
@@ -257,6 +258,7 @@ namespace alleTia.clases
 
                         //evita repetir la subida del mismo link para el siguiente(para no lanzar la alerta innecesariamente)
                         string teoricoSiguiente = sr.ReadToEnd();
+                        sr.Close();
                         if (SiguienteEnviado != teoricoSiguiente)
                         {
                             SiguienteEnviado = teoricoSiguiente;
@@ -291,6 +293,7 @@ namespace alleTia.clases
                     {
                         // Uploaded on every call, with no change check.
                         byte[] buffer = System.Text.Encoding.UTF8.GetBytes(sr.ReadToEnd());
+                        sr.Close();
 
                         WebRequest request = WebRequest.Create(String.Format("ftp://{0}/{1}/{2}", ftpAddress, carpetaWebRDS, nombre));
                         request.Method = WebRequestMethods.Ftp.UploadFile;

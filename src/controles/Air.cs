@@ -1297,7 +1297,7 @@ namespace alleTia.controles
             // blend starts at once.
             supereCueEnd = _actual.NextTrackPos < _posActual;
             _remanenteToMix = Bass.BASS_ChannelBytes2Seconds(_actual.stream, (_actual.NextTrackPos - _posActual));
-            if (_posActual >= _actual.TrackDuration)
+            if (_posActual >= _actual.TrackDuration || _posActual == -1)
             {
                 _actual.finalizo = true;
             }

@@ -49,7 +49,7 @@ namespace alleTia.controles {
 		/// </summary>
 		private void initNuevos() {
 			this.setPosicion(true);
-			this.setVarios(70, 0, true);
+			this.setVarios(20, 0, true);
 			this.checkActivo.Checked = true;
 			this.poteAtenuacion.Value = 20;
 			this.poteGanancia.Value = 0;

@@ -587,6 +587,7 @@ namespace alleTia.controles
                 muteCue();
                 timerPrincipal.Stop();
                 timerDTMFClear.Stop();
+                timerRetry.Stop();
                 if (playOn)
                 {
                     mute();

@@ -206,6 +206,8 @@ namespace alleTia.controles {
                 resultHoyMañana.AddRange(LoadArchivosdeTandas(d.Date));
                 d = d.AddDays(1);
             }
+            // ProveerTandasInminentes expects this order to put earlier Horario first.
+            resultHoyMañana.Sort((a, b) => Nullable.Compare(a.Horario, b.Horario));
 
             dt.Clear();
             panelDiaAnterior.Visible = false;
@@ -369,7 +371,7 @@ namespace alleTia.controles {
                 lblCambios.Text = "Cambios detectados en tandas, un momento por favor...";
             });
 
-            if (this.InvokeRequired) {
+            if (this.InvokeRequired || !this.IsHandleCreated) {
                 this.BeginInvoke(d);
             } else {
                 d();

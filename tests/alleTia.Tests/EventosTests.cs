@@ -214,12 +214,13 @@ namespace alleTia.Tests
         }
 
         /// <summary>
-        /// The Tandas tab: today's dated folder is moved in and its tanda files are listed by the
-        /// hour in their names (a name without one is left out); a tanda that falls inside the song
-        /// on air goes into the events list as what airs next; a new tandas folder is reread.
+        /// The Tandas tab: today's dated folder is moved in and its tanda files are listed in the
+        /// order of the hour in their names (a name without one is left out); a tanda that falls
+        /// inside the song on air goes into the events list as what airs next; a tanda file written
+        /// into the folder is listed after the watcher's 10 s, with the tab not shown.
         /// </summary>
         [Fact]
-        public void LasTandasDelDiaSeListanPorHoraEntranALaListaYSeRecarganDeOtraCarpeta()
+        public void LasTandasDelDiaSeListanPorHoraEntranALaListaYSeRecarganAlCambiarLaCarpeta()
         {
             if (DateTime.Now.Second > 45) System.Threading.Thread.Sleep((61 - DateTime.Now.Second) * 1000);
             string raiz = Carpetas();
@@ -228,7 +229,8 @@ namespace alleTia.Tests
             DateTime proxima = DateTime.Now.AddMinutes(1);
             string hoy = Path.Combine(Settings.Default.folderTandas, DateTime.Now.ToString("yyyy-MM-dd"));
             Directory.CreateDirectory(hoy);
-            File.WriteAllText(Path.Combine(hoy, "tanda" + proxima.ToString("HHmm") + ".m3u"), spot + "\n");
+            foreach (int m in new[] { 3, 0, 2 })
+                File.WriteAllText(Path.Combine(hoy, "tanda" + proxima.AddMinutes(m).ToString("HHmm") + ".m3u"), spot + "\n");
             File.WriteAllText(Path.Combine(hoy, "tanda.m3u"), spot + "\n");
             Comercial();
             UI(() =>
@@ -237,20 +239,16 @@ namespace alleTia.Tests
                 var tandas = (UCTandas)Campo(f, "ucTandas1");
                 var dt = (BindingList<TipoTanda>)Campo(tandas, "dt");
                 Assert.False(Directory.Exists(hoy));
-                Assert.Single(dt);
-                Assert.Equal(proxima.ToString("HH:mm"), dt[0].Horario.Value.ToString("HH:mm"));
+                Assert.Equal(new[] { 0, 2, 3 }.Select(m => proxima.AddMinutes(m).ToString("HH:mm")), dt.Select(t => t.Horario.Value.ToString("HH:mm")));
 
                 Sonar(f, cancion);
                 Assert.True(EsperarQue(() => ListaEventos(f) != null && ListaEventos(f).CantEventos == 1));
                 Assert.Equal(spot, ListaEventos(f).getFirst().FileName);
                 Assert.True(ListaEventos(f).PlayList);
 
-                string otra = Path.Combine(raiz, "otrasTandas");
-                Directory.CreateDirectory(otra);
-                File.WriteAllText(Path.Combine(otra, "nueva" + proxima.AddMinutes(3).ToString("HHmm") + ".m3u"), spot + "\n");
-                Settings.Default.folderTandas = otra;
-                Llamar(f, "onNuevoOrigenDeTandas", null, EventArgs.Empty);
-                Assert.Contains(dt, t => t.Archivo.StartsWith(otra));
+                string nueva = Path.Combine(Settings.Default.folderTandas, "nueva" + proxima.AddMinutes(4).ToString("HHmm") + ".m3u");
+                File.WriteAllText(nueva, spot + "\n");
+                Assert.True(EsperarQue(() => dt.Any(t => t.Archivo == nueva), 15000));
                 Cerrar(f);
             });
         }

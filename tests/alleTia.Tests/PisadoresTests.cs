@@ -5,7 +5,8 @@ namespace alleTia.Tests
     public class PisadoresTests : Prueba
     {
         /// <summary>
-        /// A rule made in the Pisadores tab for a folder is saved, read back by the next start, and
+        /// A rule made in the Pisadores tab for a folder is saved with the attenuation its slider
+        /// shows, read back by the next start, and
         /// when a song of that folder plays its jingle goes over the intro: the tile's mixer plays
         /// it and the player ducks the song. A song from another folder plays untouched.
         /// </summary>
@@ -26,7 +27,7 @@ namespace alleTia.Tests
                     Llamar(editor, "setPisador", jingle, 0);
                     Llamar(editor, "botGuardar_Click", null, EventArgs.Empty);
                 });
-                Assert.Single(ReglasPisador.Instance.Reglas);
+                Assert.Equal(20, Assert.Single(ReglasPisador.Instance.Reglas).Atenuar);
                 Cerrar(f);
             });
 

@@ -22,7 +22,8 @@ namespace alleTia.Tests
         /// <summary>
         /// Two WAVs play one after the other. Each starts at the start cue the program reads from
         /// its samples; the countdown and the VU move; Pause holds the position; the next song
-        /// starts before the first reaches its next-track cue, while the first is still fading.
+        /// starts before the first reaches its next-track cue, while the first is still fading; with
+        /// nothing queued the player stops when the last one ends.
         /// </summary>
         [Fact]
         public void UnaListaDeWavSuenaTemaTrasTemaMezclandoEnSusMarcas()
@@ -58,6 +59,9 @@ namespace alleTia.Tests
                 Assert.True(Bass.BASS_ChannelGetAttribute(primera.stream, BASSAttribute.BASS_ATTRIB_VOL, ref volumen));
                 Assert.InRange(volumen, 0.2f, 0.95f);
                 Assert.True(Bass.BASS_ChannelGetPosition(Actual(aire).stream) >= Actual(aire).StartTrackPos);
+
+                Assert.True(EsperarQue(() => !aire.IsPlaying, 6000));
+                Assert.Equal("", Texto(aire, "lblOnAir"));
             }, uno, dos));
         }
 

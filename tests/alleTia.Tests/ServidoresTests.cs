@@ -76,6 +76,8 @@ namespace alleTia.Tests
             Directory.CreateDirectory(Path.Combine(sitio, "rds"));
             Directory.CreateDirectory(Path.Combine(sitio, "img"));
             string cancion = Wav(Path.Combine(raiz, "musica"), "Uno - Primera.wav", 4);
+            string segunda = Wav(Path.Combine(raiz, "musica"), "Dos - Segunda.wav", 4);
+            Settings.Default.histo_incluirActual = true;
             int puerto = PuertoLibre();
             using (new Servidor("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + puerto + " -w -u radio -P clave -d " + Comillas(sitio), puerto))
             {
@@ -102,6 +104,12 @@ namespace alleTia.Tests
                     Assert.True(EsperarQue(() => File.Exists(actual) && File.Exists(histo) && File.ReadAllText(actual).Contains("Primera")));
                     Assert.Equal(File.ReadAllText(Path.Combine(Settings.Default.folderDatos, Settings.Default.currentSongFile)), File.ReadAllText(actual));
                     Assert.True(File.Exists(Path.Combine(sitio, "img", Settings.Default.CoverMiniaturaName + Settings.Default.CoverImagenExtension)));
+
+                    // the next song (same cover, not sent again): histo.txt is written while it is uploaded
+                    Assert.True(EsperarQue(() => !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy));
+                    Llamar(f, "onDobleClickEnLista", null, new ListaDobleClickEventArgs(new TipoReproduccion(segunda)));
+                    Assert.True(EsperarQue(() => File.ReadAllText(actual).Contains("Segunda") && !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy));
+                    Assert.Contains("Segunda", File.ReadAllText(Path.Combine(Settings.Default.folderDatos, Settings.Default.histoSongFile)));
 
                     File.Delete(actual);
                     Llamar(config, "botTest_Click", null, EventArgs.Empty);
@@ -223,6 +231,14 @@ namespace alleTia.Tests
                         Assert.True(EsperarQue(() => Texto(sat, "lblTitle") == "señal perdida", 20000));
                         emisora = new Emisora(puerto, "/otra", "Noticias de la noche");
                         Assert.True(EsperarQue(() => sat.IsConectado && Texto(sat, "lblTitle") == "Título: Noticias de la noche", 40000));
+
+                        emisora.Dispose();   // closed while it retries, it stays closed
+                        Assert.True(EsperarQue(() => Texto(sat, "lblTitle") == "señal perdida", 20000));
+                        Responder("Yes");
+                        Llamar(sat, "botCerrar_Click", null, EventArgs.Empty);
+                        Assert.Null(Campo(f, "sat1"));
+                        emisora = new Emisora(puerto, "/otra", "Noticias");
+                        Assert.False(EsperarQue(() => sat.IsConectado, 15000));
                         Cerrar(f);
                     });
                 }
