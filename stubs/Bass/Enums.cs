@@ -35,7 +35,6 @@ namespace Un4seen.Bass
     {
         BASS_ACTIVE_STOPPED = 0,
         BASS_ACTIVE_PLAYING = 1,
-        BASS_ACTIVE_STALLED = 2,
         BASS_ACTIVE_PAUSED = 3,
     }
 
@@ -80,7 +79,6 @@ namespace Un4seen.Bass
         BASS_ERROR_DECODE = 38,
         BASS_ERROR_TIMEOUT = 40,
         BASS_ERROR_FILEFORM = 41,
-        BASS_ERROR_ENDED = 45,
         BASS_ERROR_BUSY = 46,
         BASS_ERROR_WMA = 1001,
         BASS_ERROR_UNKNOWN = -1,

@@ -440,10 +440,9 @@ namespace Un4seen.Bass.Misc
 
     public enum BroadCastEventType
     {
-        Connected = 0, Disconnected = 1, DisconnectError = 2, ConnectionLost = 3, ConnectionError = 4,
+        Connected = 0, Disconnected = 1, ConnectionLost = 3, ConnectionError = 4,
         ReconnectTry = 5, UnsuccessfulReconnect = 6, EncoderStarted = 7, EncoderStartError = 8,
-        EncoderStopped = 9, EncoderStopError = 10, EncoderRestartRequired = 11, BytesSent = 12,
-        DataLost = 13, Live = 14, SongTitleUpdated = 15, SongTitleUpdateError = 16, Reconnected = 17,
+        SongTitleUpdated = 15, SongTitleUpdateError = 16, Reconnected = 17,
     }
 
     public class BroadCastEventArgs : EventArgs

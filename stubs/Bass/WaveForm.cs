@@ -12,13 +12,13 @@ namespace Un4seen.Bass.Misc
 {
     public class WaveForm
     {
-        public enum WAVEFORMDRAWTYPE { Stereo, Mono, HalfMono, HalfMonoFlipped }
+        public enum WAVEFORMDRAWTYPE { Stereo }
 
         [Flags]
         public enum MARKERDRAWTYPE
         {
-            None = 0, Line = 1, Name = 2, NamePositionAlternate = 4, NamePositionTop = 8,
-            NameBoxFilled = 16, NameBoxFillInverted = 32, NameAndPosition = 64, ShowTime = 128,
+            None = 0, Line = 1, Name = 2,
+            NameBoxFillInverted = 32, NameAndPosition = 64, ShowTime = 128,
         }
 
         /// <summary>The rendered peaks (0..1) of each frame, left and right.</summary>

@@ -5,8 +5,8 @@ using System;
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
+    public enum SummaryItemType { Sum, Count, Custom, None }
+    public enum CustomSummaryProcess { Start, Finalize }
 
     public class CustomSummaryEventArgs : EventArgs
     {

@@ -1,11 +1,10 @@
 // Stand-in for DevExpress.LookAndFeel (UserLookAndFeel, DefaultLookAndFeel, LookAndFeelStyle) and
 // DevExpress.Skins (Skin): skins are plain stored names; nothing is repainted.
-using System;
 using System.ComponentModel;
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+    public enum LookAndFeelStyle { Flat, UltraFlat, Skin }
 
     /// <summary>Look of a control: a stored skin name and style, falling back to its parent's.</summary>
     public class UserLookAndFeel
@@ -25,13 +24,13 @@ namespace DevExpress.LookAndFeel
         public string SkinName
         {
             get { return skinName; }
-            set { skinName = value ?? ""; StyleChanged?.Invoke(this, EventArgs.Empty); }
+            set { skinName = value ?? ""; }
         }
 
         public LookAndFeelStyle Style
         {
             get { return style; }
-            set { style = value; StyleChanged?.Invoke(this, EventArgs.Empty); }
+            set { style = value; }
         }
 
         /// <summary>The skin in effect: the parent's, the default's when this one follows it, else its own.</summary>
@@ -51,8 +50,6 @@ namespace DevExpress.LookAndFeel
             if (this != defaultLookAndFeel) UseDefaultLookAndFeel = false;
             SkinName = skinName;
         }
-
-        public event EventHandler StyleChanged;
     }
 
     /// <summary>Component whose LookAndFeel is the application's default look.</summary>
@@ -68,6 +65,5 @@ namespace DevExpress.Skins
 {
     public class Skin
     {
-        public string Name { get; set; }
     }
 }

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils.Drawing;
 
@@ -19,19 +18,10 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
 
-    /// <summary>Serialized image strip. Our .resx files give null; a real one holds PNG bytes.</summary>
+    /// <summary>Serialized image strip. Our .resx files give null, so it holds nothing.</summary>
     [Serializable]
     public class ImageCollectionStreamer
     {
-        public List<byte[]> Pngs = new List<byte[]>();
-
-        internal List<Image> GetImages()
-        {
-            var list = new List<Image>();
-            foreach (byte[] b in Pngs)
-                list.Add(Image.FromStream(new MemoryStream(b)));
-            return list;
-        }
     }
 
     /// <summary>Ordered images of an ImageCollection; SetKeyName grows it with blank placeholders.</summary>
@@ -43,8 +33,6 @@ namespace DevExpress.Utils
 
         internal ImageCollectionImages(ImageCollection owner) { this.owner = owner; }
 
-        public int Count { get { return list.Count; } }
-
         public Image this[int index]
         {
             get { return index >= 0 && index < list.Count ? list[index] : null; }
@@ -55,24 +43,10 @@ namespace DevExpress.Utils
             get { int i = keys.IndexOf(key); return i < 0 ? null : list[i]; }
         }
 
-        public void Add(Image image) { list.Add(image); keys.Add(""); owner.OnChanged(); }
-
-        public void Clear() { list.Clear(); keys.Clear(); owner.OnChanged(); }
-
         public void SetKeyName(int index, string name)
         {
             while (list.Count <= index) { list.Add(owner.Blank()); keys.Add(""); }
             keys[index] = name;
-            owner.OnChanged();
-        }
-
-        internal void Load(List<Image> images)
-        {
-            for (int i = 0; i < images.Count; i++)
-            {
-                if (i < list.Count) list[i] = images[i];
-                else { list.Add(images[i]); keys.Add(""); }
-            }
             owner.OnChanged();
         }
 
@@ -117,7 +91,6 @@ namespace DevExpress.Utils
             set
             {
                 stream = value;
-                if (value != null) images.Load(value.GetImages());
             }
         }
 
@@ -168,7 +141,6 @@ namespace DevExpress.Utils
     public class SuperToolTipItemCollection : IEnumerable
     {
         internal readonly List<ToolTipItem> list = new List<ToolTipItem>();
-        public int Count { get { return list.Count; } }
         public void Add(ToolTipItem item) { list.Add(item); }
         public void Clear() { list.Clear(); }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }

@@ -14,8 +14,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+    public enum ShowPageHeadersMode { Default, Show, Hide }
+    public enum RibbonQuickAccessToolbarLocation { Default, Hidden }
 
     public class RibbonForm : XtraForm
     {

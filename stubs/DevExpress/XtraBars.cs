@@ -24,8 +24,8 @@ namespace DevExpress.XtraBars
         internal BarItemLink Link { get; private set; }
     }
 
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing }
+    public enum BarItemLinkAlignment { Default, Right }
 
     /// <summary>Where a link is shown, which decides the kind of its view.</summary>
     internal enum TipoVista { Grupo, Barra, Estado, Menu }

@@ -14,8 +14,8 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageLocation { Default, TopCenter, MiddleCenter }
+    public enum LabelAutoSizeMode { Default, None, Horizontal }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     public class SimpleButton : Button
@@ -346,8 +346,6 @@ namespace DevExpress.XtraEditors
 
         ListBox.ObjectCollection Base { get { return owner.BaseItems; } }
 
-        public int Count { get { return Base.Count; } }
-        public ImageListBoxItem this[int index] { get { return (ImageListBoxItem)Base[index]; } }
         public void Add(object value, int imageIndex) { Base.Add(new ImageListBoxItem(value, imageIndex)); }
         public void Clear() { Base.Clear(); }
         public IEnumerator GetEnumerator() { return Base.GetEnumerator(); }

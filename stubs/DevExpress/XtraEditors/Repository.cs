@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum HighlightStyle { Default, Standard, Skinned }
+    public enum HighlightStyle { Default, Skinned }
 
     /// <summary>What every editor control offers to hosts (bar items, grid cells).</summary>
     internal interface IDxEdit
@@ -26,9 +26,9 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, DropDown, SpinUp, SpinDown, Close, OK, Delete }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis }
+    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ProgressKind { Horizontal, Vertical }
 
@@ -44,10 +44,7 @@ namespace DevExpress.XtraEditors.Controls
         public T this[int index] { get { return list[index]; } }
         public void Add(T item) { list.Add(item); OnChanged(); }
         public void AddRange(T[] items) { list.AddRange(items); OnChanged(); }
-        public void Remove(T item) { if (list.Remove(item)) OnChanged(); }
         public void Clear() { list.Clear(); OnChanged(); }
-        public int IndexOf(T item) { return list.IndexOf(item); }
-        public bool Contains(T item) { return list.Contains(item); }
         public IEnumerator<T> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -128,11 +125,8 @@ namespace DevExpress.XtraEditors.Controls
         void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
         public int Count { get { return list.Count; } }
-        public object this[int index] { get { return list[index]; } }
         public int Add(object item) { list.Add(item); OnChanged(); return list.Count - 1; }
         public void AddRange(ICollection items) { foreach (object o in items) list.Add(o); OnChanged(); }
-        public void Insert(int index, object item) { list.Insert(index, item); OnChanged(); }
-        public void Remove(object item) { if (list.Remove(item)) OnChanged(); }
         public void Clear() { list.Clear(); OnChanged(); }
         public bool Contains(object item) { return list.Contains(item); }
         public int IndexOf(object item) { return list.IndexOf(item); }
@@ -191,9 +185,6 @@ namespace DevExpress.XtraEditors.Repository
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>The editor kind these settings belong to, by the DevExpress editor name.</summary>
-        public virtual string EditorTypeName { get { return "TextEdit"; } }
-
         /// <summary>A new editor control bound to these settings (for bar items and grid cells).</summary>
         internal virtual Control CreateEditor() { return null; }
 
@@ -246,7 +237,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         ScrollBars scrollBars = ScrollBars.Vertical;
         bool wordWrap = true;
-        public override string EditorTypeName { get { return "MemoEdit"; } }
         public ScrollBars ScrollBars { get { return scrollBars; } set { scrollBars = value; OnPropertiesChanged(); } }
         public bool WordWrap { get { return wordWrap; } set { wordWrap = value; OnPropertiesChanged(); } }
     }
@@ -254,15 +244,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
-        readonly AppearanceObject appearanceDropDown = new AppearanceObject();
         bool sorted;
 
         public RepositoryItemComboBox() { items.Changed += (s, e) => OnPropertiesChanged(); }
 
-        public override string EditorTypeName { get { return "ComboBoxEdit"; } }
         internal override Control CreateEditor() { return new ComboBoxEdit(this); }
         public ComboBoxItemCollection Items { get { return items; } }
-        public AppearanceObject AppearanceDropDown { get { return appearanceDropDown; } }
         public bool Sorted { get { return sorted; } set { sorted = value; OnPropertiesChanged(); } }
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool ImmediatePopup { get; set; }
@@ -276,7 +263,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemImageComboBox() { items.Changed += (s, e) => OnPropertiesChanged(); }
 
-        public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
         internal override Control CreateEditor() { return new ImageComboBoxEdit(this); }
         public ImageComboBoxItemCollection Items { get { return items; } }
         public AppearanceObject AppearanceDropDown { get { return appearanceDropDown; } }
@@ -291,7 +277,6 @@ namespace DevExpress.XtraEditors.Repository
         decimal minValue, maxValue;
         bool isFloatValue = true;
 
-        public override string EditorTypeName { get { return "SpinEdit"; } }
         internal override Control CreateEditor() { return new SpinEdit(this); }
         /// <summary>Both 0 means no limit, as in DevExpress.</summary>
         public decimal MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
@@ -302,21 +287,18 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public override string EditorTypeName { get { return "TimeEdit"; } }
         internal override Control CreateEditor() { return new TimeEdit(this); }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
         readonly RepositoryItemTimeEdit calendarTimeProperties = new RepositoryItemTimeEdit();
-        public override string EditorTypeName { get { return "DateEdit"; } }
         internal override Control CreateEditor() { return new DateEdit(this); }
         public RepositoryItemTimeEdit CalendarTimeProperties { get { return calendarTimeProperties; } }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit
     {
-        public override string EditorTypeName { get { return "ColorEdit"; } }
         public bool ShowSystemColors { get; set; }
         public bool ShowWebColors { get; set; }
     }
@@ -324,7 +306,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         string caption = "";
-        public override string EditorTypeName { get { return "CheckEdit"; } }
         internal override Control CreateEditor() { return new CheckEdit(this); }
         public string Caption { get { return caption; } set { caption = value ?? ""; OnPropertiesChanged(); } }
     }
@@ -332,7 +313,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         PictureSizeMode sizeMode;
-        public override string EditorTypeName { get { return "PictureEdit"; } }
         internal override Control CreateEditor() { return new PictureEdit(this); }
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
     }
@@ -344,7 +324,6 @@ namespace DevExpress.XtraEditors.Repository
         TickStyle tickStyle = TickStyle.BottomRight;
         readonly AppearanceObject labelAppearance = new AppearanceObject();
 
-        public override string EditorTypeName { get { return "TrackBarControl"; } }
         internal override Control CreateEditor() { return new TrackBarControl(this); }
         public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
@@ -359,7 +338,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         int minimum, maximum = 100;
         ProgressKind progressKind;
-        public override string EditorTypeName { get { return "ProgressBarControl"; } }
         public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
         public ProgressKind ProgressKind { get { return progressKind; } set { progressKind = value; OnPropertiesChanged(); } }
@@ -369,7 +347,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         int speed = 100;
-        public override string EditorTypeName { get { return "MarqueeProgressBarControl"; } }
         public int MarqueeAnimationSpeed { get { return speed; } set { speed = value; OnPropertiesChanged(); } }
     }
 
@@ -389,7 +366,6 @@ namespace DevExpress.XtraEditors.Repository
 
         void ItemChanged(object sender, EventArgs e) { OnPropertiesChanged(); }
 
-        public override string EditorTypeName { get { return "RadioGroup"; } }
         public RadioGroupItemCollection Items { get { return items; } }
         /// <summary>Buttons per row; 0 puts them all in one row.</summary>
         public int Columns { get { return columns; } set { columns = value; OnPropertiesChanged(); } }

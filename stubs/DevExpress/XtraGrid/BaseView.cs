@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ScrollVisibility { Auto, Never, Always }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     /// <summary>A view shown by a GridControl. It is a component, not a control.</summary>
     public abstract class BaseView : Component, ISupportInitialize

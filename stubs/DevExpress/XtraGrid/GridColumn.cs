@@ -135,7 +135,6 @@ namespace DevExpress.XtraGrid.Columns
 
         internal GridColumnCollection(GridView view) { this.view = view; }
 
-        public int Count { get { return list.Count; } }
         public GridColumn this[int index] { get { return list[index]; } }
 
         public GridColumn this[string fieldName]
@@ -146,14 +145,6 @@ namespace DevExpress.XtraGrid.Columns
                     if (c.FieldName == fieldName) return c;
                 return null;
             }
-        }
-
-        public GridColumn Add(GridColumn column)
-        {
-            column.View = view;
-            list.Add(column);
-            view.OnColumnChanged();
-            return column;
         }
 
         public void AddRange(GridColumn[] columns)

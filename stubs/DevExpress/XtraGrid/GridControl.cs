@@ -20,7 +20,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+    public enum ColumnSortMode { Default, Value, DisplayText }
 
     public class GridSummaryItem
     {
@@ -61,7 +61,6 @@ namespace DevExpress.XtraGrid
 
         public int Count { get { return list.Count; } }
         public GridSummaryItem this[int index] { get { return list[index]; } }
-        public void Add(GridSummaryItem item) { list.Add(item); }
         public void AddRange(GridSummaryItem[] items) { list.AddRange(items); }
         public IEnumerator<GridSummaryItem> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
@@ -71,9 +70,6 @@ namespace DevExpress.XtraGrid
     public class GridRepositoryItemCollection : IEnumerable<RepositoryItem>, IEnumerable
     {
         readonly List<RepositoryItem> list = new List<RepositoryItem>();
-
-        public int Count { get { return list.Count; } }
-        public RepositoryItem this[int index] { get { return list[index]; } }
 
         public RepositoryItem Add(string editorName)
         {
@@ -92,8 +88,6 @@ namespace DevExpress.XtraGrid
     {
         readonly List<BaseView> list = new List<BaseView>();
 
-        public int Count { get { return list.Count; } }
-        public BaseView this[int index] { get { return list[index]; } }
         public void Add(BaseView view) { if (!list.Contains(view)) list.Add(view); }
         public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
         public IEnumerator<BaseView> GetEnumerator() { return list.GetEnumerator(); }

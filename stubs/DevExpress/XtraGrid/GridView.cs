@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
 
     /// <summary>Base of the option groups: every change re-applies the view's layout.</summary>
     public class GridOptionsBase
@@ -111,7 +111,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Cache = cache; Bounds = bounds; Column = column; Appearance = appearance;
         }
         public GraphicsCache Cache { get; private set; }
-        public Graphics Graphics { get { return Cache.Graphics; } }
         public Rectangle Bounds { get; private set; }
         public GridColumn Column { get; private set; }
         public AppearanceObject Appearance { get; private set; }
@@ -517,7 +516,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         /// <summary>The row's handle (0 or more), or a negative number off the data rows.</summary>
         public int RowHandle { get; internal set; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
-        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
     }
 }

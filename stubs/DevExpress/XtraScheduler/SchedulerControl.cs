@@ -16,8 +16,8 @@ namespace DevExpress.XtraScheduler
 {
     public enum SchedulerViewType { Day, WorkWeek }
     public enum FirstDayOfWeek { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
-    public enum RecurrentAppointmentAction { Ask, Occurrence, Series, Cancel }
-    public enum AppointmentConflictsMode { Allowed, Forbidden }
+    public enum RecurrentAppointmentAction { Ask, Occurrence, Series }
+    public enum AppointmentConflictsMode { Allowed }
     public enum AppointmentSnapToCellsMode { Always, Disabled }
     public enum UsedAppointmentType { None, All }
 

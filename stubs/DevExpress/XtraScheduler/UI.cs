@@ -73,7 +73,6 @@ namespace DevExpress.XtraScheduler.UI
 
     public class RepositoryItemAppointmentLabel : RepositoryItemButtonEdit
     {
-        public override string EditorTypeName { get { return "AppointmentLabelEdit"; } }
     }
 
     /// <summary>Lists the labels of Storage with their colours; SelectedIndex is the label id.</summary>
