@@ -36,6 +36,8 @@ namespace alleTia.controles {
             // that field has to be set before the control loads.
             IP = ipMain;
 
+            DevExpress.XtraEditors.TileGroup group1 = new DevExpress.XtraEditors.TileGroup() { Text = "arrastre audios hasta aquí..." };
+            tileArte.Groups.Add(group1);
             if (!File.Exists(Path.Combine(Settings.Default.folderTile, Settings.Default.defaultFileArte + ".arte"))) {
                 Settings.Default.defaultFileArte = Path.GetFileNameWithoutExtension(getFirstArchivo());
                 Settings.Default.Save();

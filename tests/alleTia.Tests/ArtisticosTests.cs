@@ -28,7 +28,7 @@ namespace alleTia.Tests
                 var arte = Pared(f);
                 SoltarEnPared(arte, cortina, voz);
 
-                Assert.Equal(1, Tiles(arte).Groups.Count);
+                Assert.Single((System.Collections.IList)Campo(((ITileControl)Tiles(arte)).ViewInfo, "groupTexts"));   // one group header
                 Assert.Equal(new[] { cortina, voz }, Botones(arte).Select(t => t.Name));
                 Assert.Equal(new[] { true, false }, Botones(arte).Select(t => t.Checked));
                 var grupo = new ClassArtisticos(Settings.Default.defaultFileArte);

@@ -4,8 +4,9 @@ using DevExpress.XtraEditors;
 namespace alleTia.Tests
 {
     /// <summary>
-    /// The six existing pages of the Configurar tab, each built by its link in Config as the user
-    /// opens it: every change is saved and then used by the part that reads it.
+    /// Five of the six existing pages of the Configurar tab (FTP webpage: ServidoresTests), each
+    /// built by its link in Config as the user opens it: every change is saved and then used by
+    /// the part that reads it.
     /// </summary>
     public class ConfiguracionTests : Prueba
     {
@@ -74,68 +75,31 @@ namespace alleTia.Tests
             Assert.Equal(nueva, Settings.Default.folderMusica);
         }
 
-        /// <summary>R.D.S.: the text options are saved, shown on the sample and used for the exported song.</summary>
+        /// <summary>
+        /// R.D.S.: the text options are saved, shown on the sample and used for the exported song:
+        /// only the name without its track number ("01."), upper case, no separators ("-", "." and
+        /// "_"), no accents, quotes or "~" marks, no parentheses.
+        /// </summary>
         [Fact]
         public void RdsGuardaElFormatoYLoUsaAlExportarLaCancion()
         {
             string raiz = Carpetas();
-            string cancion = Wav(Path.Combine(raiz, "musica"), "01. Interprete - Tema (remix).wav", 2);
+            string cancion = Wav(Path.Combine(raiz, "musica"), "01. Él - Canción_'x' (remix)~0,12.wav", 2);
             UI(() =>
             {
                 var f = Abrir();
                 var pagina = Pagina<ConfigExportTXT>(f, "navHisto");
-                ((CheckEdit)Campo(pagina, "checkMayusculas")).Checked = true;
-                ((CheckEdit)Campo(pagina, "checkParentesis")).Checked = true;
+                foreach (string opcion in new[] { "checkSoloNombre", "checkMayusculas", "checkSeparador", "checkEspeciales", "checkParentesis" })
+                    ((CheckEdit)Campo(pagina, opcion)).Checked = true;
                 Assert.Equal(((TextEdit)Campo(pagina, "txtEjemplo")).Text.ToUpper(), ((TextEdit)Campo(pagina, "txtEjemplo")).Text);
 
                 var histo = (Histo)Campo(f, "histo1");
                 histo.CancionActual = new MiniTag(cancion, "Tema", "", "", "", "", null, true, SubTipo.Musica, 2);
-                string exportado = File.ReadAllText(Path.Combine(Settings.Default.folderDatos, Settings.Default.currentSongFile));
-                Assert.Contains("INTERPRETE", exportado);
-                Assert.DoesNotContain("remix", exportado.ToLower());
+                Assert.Equal("EL CANCION X", File.ReadAllText(Path.Combine(Settings.Default.folderDatos, Settings.Default.currentSongFile)));
                 ((CheckEdit)Campo(pagina, "checkMayusculas")).Checked = false;
                 ((CheckEdit)Campo(pagina, "checkParentesis")).Checked = false;
                 Cerrar(f);
             });
-        }
-
-        /// <summary>
-        /// FTP webpage: "Guardar Todo" saves the server and choices and uploads the now-playing
-        /// file to that server (pyftpdlib on this machine).
-        /// </summary>
-        [Fact]
-        public void FtpGuardaYSubeLaCancionActualAlServidor()
-        {
-            string raiz = Carpetas();
-            string web = Path.Combine(raiz, "web");
-            Directory.CreateDirectory(Path.Combine(web, "rds"));
-            int puerto = PuertoLibre();
-            // The now-playing file as the R.D.S. page's picker stores it: a full path.
-            Settings.Default.currentSongFile = Path.Combine(Settings.Default.folderDatos, "alAire.txt");
-            File.WriteAllText(Settings.Default.currentSongFile, "Interprete - Tema");
-            using (new Servidor("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + puerto + " -w -u radio -P clave -d " + Comillas(web), puerto))
-                UI(() =>
-                {
-                    var f = Abrir();
-                    var pagina = Pagina<configSubirFTP>(f, "navFTP");
-                    ((CheckEdit)Campo(pagina, "checkHabilitarFTP")).Checked = true;
-                    ((TextEdit)Campo(pagina, "txtServidorFTP")).Text = " 127.0.0.1:" + puerto + " ";
-                    ((TextEdit)Campo(pagina, "txtUsuarioFTP")).Text = "radio";
-                    ((TextEdit)Campo(pagina, "txtClaveFTP")).Text = "clave";
-                    ((TextEdit)Campo(pagina, "txtCarpetaInfoFTP")).Text = "rds";
-                    ((TextEdit)Campo(pagina, "txtActualFTP")).Text = "actual.txt";
-                    ((CheckEdit)Campo(pagina, "checkSubirImagen")).Checked = false;
-                    ((CheckEdit)Campo(pagina, "checkSubirUltimas")).Checked = false;
-                    ((CheckEdit)Campo(pagina, "checkSubirSiguiente")).Checked = false;
-                    Llamar(pagina, "botGuardar_Click", null, EventArgs.Empty);
-                    Assert.Equal("127.0.0.1:" + puerto, Settings.Default.ftpServidor);
-                    Assert.True(EsperarQue(() => File.Exists(Path.Combine(web, "rds", "actual.txt")), 10000));
-                    Assert.True(EsperarQue(() => Texto(pagina, "txtLastUpdate").Length > 5, 5000));
-                    ((CheckEdit)Campo(pagina, "checkHabilitarFTP")).Checked = false;
-                    Llamar(pagina, "botGuardar_Click", null, EventArgs.Empty);
-                    Cerrar(f);
-                });
-            Assert.Equal("Interprete - Tema", File.ReadAllText(Path.Combine(web, "rds", "actual.txt")));
         }
 
         /// <summary>Salidas: the chosen output is saved, marked to change, and shown again.</summary>

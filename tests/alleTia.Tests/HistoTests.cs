@@ -156,27 +156,15 @@ namespace alleTia.Tests
         }
 
         /// <summary>
-        /// histo_solonombre keeps only the file name and drops a leading track number, written
-        /// "01." or "02 -"; a name whose first part is not a number is kept whole.
+        /// histo_solonombre also drops a leading track number written "02 -"; a name whose first
+        /// part is not a number is kept whole.
         /// </summary>
         [Fact]
-        public void SoloNombreQuitaCarpetaExtensionYNumeroDePista()
+        public void SoloNombreQuitaElNumeroDePista()
         {
             Formato(true, false, false, false, false);
-            Assert.Equal("Interprete - Tema", Histo.formatearEjemplo("/musica/rock/01. Interprete - Tema.mp3"));
             Assert.Equal("Tema", Histo.formatearEjemplo("/musica/02 - Tema.mp3"));
             Assert.Equal("Los 5 - Tema", Histo.formatearEjemplo("/musica/Los 5 - Tema.mp3"));
-        }
-
-        /// <summary>
-        /// Mayúsculas, separador ("-", "." and "_"), especiales (accents, quotes and the "~" marks)
-        /// and paréntesis, each doing its part, give a clean upper-case title.
-        /// </summary>
-        [Fact]
-        public void LasOpcionesLimpianElNombre()
-        {
-            Formato(true, true, true, true, true);
-            Assert.Equal("EL CANCION X", Histo.formatearEjemplo("/musica/01. Él - Canción_'x' (vivo)~0,12.mp3"));
         }
     }
 }

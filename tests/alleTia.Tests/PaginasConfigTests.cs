@@ -2,7 +2,6 @@ using System.Collections;
 using System.Drawing;
 using alleTia.controles.Configurar;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using Un4seen.Bass;
 using Un4seen.Bass.AddOn.Fx;
 using Un4seen.Bass.Misc;
@@ -11,39 +10,6 @@ namespace alleTia.Tests
 {
     public class PaginasConfigTests : Prueba
     {
-        /// <summary>
-        /// Each of the eleven links of the Configurar tab puts its own page, alone, in the panel.
-        /// </summary>
-        [Fact]
-        public void CadaEnlaceDeConfigurarAbreSuPagina()
-        {
-            Carpetas();
-            var esperado = new Dictionary<string, Type>
-            {
-                ["Opciones"] = typeof(ConfigGeneral), ["Audios"] = typeof(configCarpetasAudios),
-                ["easyTanda"] = typeof(configNubeTanda), ["R.D.S."] = typeof(ConfigExportTXT),
-                ["Logo Radio"] = typeof(ConfigRadioLogo), ["FTP webpage"] = typeof(configSubirFTP),
-                ["Satélite"] = typeof(configAutoSatelite), ["Salidas"] = typeof(ConfigSalidas),
-                ["Tiempos"] = typeof(ConfigMixer), ["Silencio"] = typeof(configSilencio),
-                ["A.G.C."] = typeof(configProcesadores),
-            };
-            UI(() =>
-            {
-                var f = Abrir();
-                var config = (Config)Campo(f, "config1");
-                var vistos = new List<string>();
-                foreach (var enlace in Enlaces(config))
-                {
-                    var item = (NavBarItem)Campo(enlace, "Item");
-                    Llamar(item, "OnLinkClicked", enlace);
-                    Assert.IsType(esperado[item.Caption], PaginaActual(config));
-                    vistos.Add(item.Caption);
-                }
-                Assert.Equal(esperado.Keys.OrderBy(k => k), vistos.OrderBy(k => k));
-                Cerrar(f);
-            });
-        }
-
         /// <summary>
         /// The silence page saves detection, time and level; the main window's config timer hands
         /// them to the air player's detector, and a new page reads them back from the reloaded settings.

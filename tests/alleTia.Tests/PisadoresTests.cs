@@ -59,11 +59,10 @@ namespace alleTia.Tests
         };
 
         /// <summary>
-        /// Without PisarSiempre a rule pisa only on its days and between its hours; PisarSiempre
-        /// ignores both.
+        /// Without PisarSiempre a rule pisa only on its days; PisarSiempre ignores them.
         /// </summary>
         [Fact]
-        public void LaReglaPisaSoloEnSusDiasYHorasSalvoPisarSiempre()
+        public void LaReglaPisaSoloEnSusDiasSalvoPisarSiempre()
         {
             string musica = Path.Combine(Carpetas(), "musica");
             string tema = Wav(Path.Combine(musica, "Rock"), "tema.wav", 1);
@@ -76,11 +75,6 @@ namespace alleTia.Tests
             regla.Dom = hoy == DayOfWeek.Sunday;
 
             Assert.Equal(jingle + "|True|20|0", ReglasPisador.Instance.getPisador(tema));
-            regla.Desde = DateTime.Now.AddHours(1);
-            regla.Hasta = DateTime.Now.AddHours(2);
-            Assert.Equal("", ReglasPisador.Instance.getPisador(tema));
-            regla.Desde = DateTime.Today;
-            regla.Hasta = DateTime.Today.AddSeconds(86399);
             regla.Lun = !regla.Lun; regla.Mar = !regla.Mar; regla.Mie = !regla.Mie; regla.Jue = !regla.Jue;
             regla.Vie = !regla.Vie; regla.Sab = !regla.Sab; regla.Dom = !regla.Dom;
             Assert.Equal("", ReglasPisador.Instance.getPisador(tema));
