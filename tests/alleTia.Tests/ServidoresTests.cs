@@ -78,6 +78,7 @@ namespace alleTia.Tests
             string cancion = Wav(Path.Combine(raiz, "musica"), "Uno - Primera.wav", 4);
             string segunda = Wav(Path.Combine(raiz, "musica"), "Dos - Segunda.wav", 4);
             Settings.Default.histo_incluirActual = true;
+            bool FtpLibre() => !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy;
             int puerto = PuertoLibre();
             using (new Servidor("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + puerto + " -w -u radio -P clave -d " + Comillas(sitio), puerto))
             {
@@ -96,7 +97,7 @@ namespace alleTia.Tests
                     ((Control)Campo(config, "txtCarpetaInfoFTP")).Text = "rds";
                     ((Control)Campo(config, "txtCarpetaImageFTP")).Text = "img";
                     Llamar(config, "botGuardar_Click", null, EventArgs.Empty);
-                    Assert.True(EsperarQue(() => !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy));
+                    Assert.True(EsperarQue(FtpLibre));
 
                     Llamar(f, "onDobleClickEnLista", null, new ListaDobleClickEventArgs(new TipoReproduccion(cancion)));
                     string actual = Path.Combine(sitio, "rds", Settings.Default.ftpActual);
@@ -106,9 +107,9 @@ namespace alleTia.Tests
                     Assert.True(File.Exists(Path.Combine(sitio, "img", Settings.Default.CoverMiniaturaName + Settings.Default.CoverImagenExtension)));
 
                     // the next song (same cover, not sent again): histo.txt is written while it is uploaded
-                    Assert.True(EsperarQue(() => !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy));
+                    Assert.True(EsperarQue(FtpLibre));
                     Llamar(f, "onDobleClickEnLista", null, new ListaDobleClickEventArgs(new TipoReproduccion(segunda)));
-                    Assert.True(EsperarQue(() => File.ReadAllText(actual).Contains("Segunda") && !((System.ComponentModel.BackgroundWorker)Campo(typeof(ClassFTP), "back")).IsBusy));
+                    Assert.True(EsperarQue(() => File.ReadAllText(actual).Contains("Segunda") && FtpLibre()));
                     Assert.Contains("Segunda", File.ReadAllText(Path.Combine(Settings.Default.folderDatos, Settings.Default.histoSongFile)));
 
                     File.Delete(actual);
