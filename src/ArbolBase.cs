@@ -526,6 +526,8 @@ namespace alleTia
             if (keyData == Keys.F1)
             {
                 var n = treeList1.Selection[0];
+                if (n == null)
+                    return true;
                 string path = n[colFull].ToString();
                 Audio ta = new Audio(path);
                 if (CueEvent != null && ta.Tipo == TipoAudio.Audio)
