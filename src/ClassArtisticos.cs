@@ -89,7 +89,7 @@ namespace alleTia
         {
             try
             {
-                string FILENAME = this.Grupo + ".arte";
+                string FILENAME = datos.CleanFileName(this.Grupo) + ".arte";
                 string FULLPATHDEFAULT = Path.Combine(Properties.Settings.Default.folderTile, FILENAME);
                 File.Delete(FULLPATHDEFAULT);
                 string sname = Properties.Settings.Default.defaultFileArte;
@@ -123,12 +123,12 @@ namespace alleTia
                     tr.Close();
 
                     ClassArtisticos d = (ClassArtisticos)obj;
-                    if (d.DefaultSize==0) setDefaults(); //cuando sea 0 setea los defaults porque puede ser que no tenga musica
                     Grupo = d.Grupo;
                     Items = d.Items;
                     Atenuar = d.Atenuar;
                     Ganancia = d.Ganancia;
                     DefaultSize = d.DefaultSize;
+                    if (d.DefaultSize==0) setDefaults(); //cuando sea 0 setea los defaults porque puede ser que no tenga musica
                     ForeColor = d.ForeColor;
                     BackColor = d.BackColor;
                 }
