@@ -641,6 +641,19 @@ namespace alleTia
             
         }
 
+        private static List<string> aTokens(List<string> items)
+        {
+            List<string> ret = new List<string>();
+            foreach (string s in items)
+            {
+                if (s == "HTH - Hora") ret.Add(".time");
+                else if (s == "HTH - Temperatura") ret.Add(".temperature");
+                else if (s == "HTH - Humedad") ret.Add(".humidity");
+                else ret.Add(s);
+            }
+            return ret;
+        }
+
         public static List<string> getManyAudiosFromRot(string filename, int cant)
         {
             List<string> ret = new List<string>();
@@ -724,7 +737,9 @@ namespace alleTia
                     sw.WriteLine();
                     int i = 1;
 
-                    foreach (string song in songs)
+                    // The readers turn announcement tokens into display names, which are written
+                    // back as tokens here.
+                    foreach (string song in aTokens(songs))
                     {
                         string song1;
                         string desc;

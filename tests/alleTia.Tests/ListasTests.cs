@@ -271,6 +271,13 @@ namespace alleTia.Tests
             Antirepeat.Reiniciar();
             Assert.Equal(temas, new Programer(rotDeListas).getAudios(1));
             Assert.Equal(new[] { temas[0] }, new Programer(rot).getAudios(1));
+            // a NextIndex past the end starts the rotation again at 1, and its time
+            // announcement stays an announcement in the file
+            string hora = Path.Combine(Settings.Default.folderListas, "h.rot");
+            File.WriteAllLines(hora, new[] { "[playlist]", "File1=.time", "Title1=HTH - Hora", "Lenght1=-1",
+                "File2=" + temas[0], "Title2=t1.wav", "Lenght2=-1", "NumberOfEntries=2", "NextIndex=5" });
+            Assert.Equal(new[] { "HTH - Hora" }, ClassM3U.getAudiosFromRot(hora, true));
+            Assert.Equal(new[] { "HTH - Hora", temas[0] }, ClassM3U.getAudiosFromSeq(hora));
         }
 
         [Fact]
