@@ -96,6 +96,12 @@ namespace alleTia
         }
         void Completed(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                progress1.Visible = false;
+                lblDetalle.Text = "Error en la descarga: " + (e.Error != null ? e.Error.Message : "cancelada");
+                return;
+            }
             lblDetalle.Text = "Descarga Completa : " + _pathLocal;
             botDescargar.Enabled = false;
             progress1.Visible = false;
@@ -163,6 +169,10 @@ namespace alleTia
 
         private void botConfirmar_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker2.IsBusy)
+            {
+                return;
+            }
             progress1.Visible = false;
             marquee1.Visible = true;
             Application.DoEvents();
