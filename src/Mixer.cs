@@ -51,6 +51,7 @@ namespace alleTia
         private bool _terminoAudio;
         private readonly Queue<string> _colaTerminado;
         private Queue<string> _pisadoresPendientes;
+        private readonly object _bloqueo = new object();
 
         public Mixer(IntPtr ip, Int32 simultaneos = 10, Int32 fadeonstop = 600, Int32 ganDB = 0)
         {
@@ -99,15 +100,24 @@ namespace alleTia
             {
                 if (pisadores == null || pisadores.Count == 0) { return false; }
 
-                if (pisadores.Count > 1)
+                lock (_bloqueo)
                 {
-                    for (int i = 1; i < pisadores.Count; i++)
+                    if (pisadores.Count > 1)
                     {
-                        _pisadoresPendientes.Enqueue(pisadores[i]);
+                        for (int i = 1; i < pisadores.Count; i++)
+                        {
+                            _pisadoresPendientes.Enqueue(pisadores[i]);
+                        }
+                    }
+
+                    // When nothing is playing and a file cannot start, the next queued file is
+                    // tried so the rest of the sequence is not left waiting.
+                    bool iniciado = Play(pisadores[0]);
+                    while (!iniciado && streams.Count == 0 && _pisadoresPendientes.Count > 0)
+                    {
+                        iniciado = Play(_pisadoresPendientes.Dequeue());
                     }
                 }
-
-                Play(pisadores[0]);
 
                 return true;
 
@@ -120,35 +130,39 @@ namespace alleTia
         {
             try
             {
-                // The limit counts tracked clips, so when the mixer is full a new clip is refused
-                // rather than replacing one.
-                if (streams.Count >= cantSimultaneos) { return false; }
-                // A mixer source has to be a decoding channel. Prescan gives an exact length for
-                // VBR files.
-                Int32 i = Bass.BASS_StreamCreateFile(filename, 0L, 0L,
-                                            BASSFlag.BASS_STREAM_DECODE | BASSFlag.BASS_STREAM_PRESCAN);
-
-                // volumen is a percentage: 80 becomes 0.8.
-                float volume1 = ((float)volumen) / 100f;
-                Bass.BASS_ChannelSetAttribute(i, BASSAttribute.BASS_ATTRIB_VOL, volume1);
-
-                var ok = (i != 0);
-                if (ok)
+                var ok = false;
+                lock (_bloqueo)
                 {
-                    // The channel is added paused, so the gain DSP and end sync are in place
-                    // before any sample is mixed. Autofree releases the channel once it ends.
-                    if (BassMix.BASS_Mixer_StreamAddChannel(clases.StreamingClass.mixer, i,
-                            BASSFlag.BASS_MIXER_DOWNMIX | BASSFlag.BASS_STREAM_AUTOFREE | BASSFlag.BASS_MIXER_PAUSE))
+                    // The limit counts tracked clips, so when the mixer is full a new clip is refused
+                    // rather than replacing one.
+                    if (streams.Count >= cantSimultaneos) { return false; }
+                    // A mixer source has to be a decoding channel. Prescan gives an exact length for
+                    // VBR files.
+                    Int32 i = Bass.BASS_StreamCreateFile(filename, 0L, 0L,
+                                                BASSFlag.BASS_STREAM_DECODE | BASSFlag.BASS_STREAM_PRESCAN);
+
+                    // volumen is a percentage: 80 becomes 0.8.
+                    float volume1 = ((float)volumen) / 100f;
+                    Bass.BASS_ChannelSetAttribute(i, BASSAttribute.BASS_ATTRIB_VOL, volume1);
+
+                    ok = (i != 0);
+                    if (ok)
                     {
-                        streams.Add(new mixerStreamClass(filename, i, MyDSPGain));
+                        // The channel is added paused, so the gain DSP and end sync are in place
+                        // before any sample is mixed. Autofree releases the channel once it ends.
+                        if (BassMix.BASS_Mixer_StreamAddChannel(clases.StreamingClass.mixer, i,
+                                BASSFlag.BASS_MIXER_DOWNMIX | BASSFlag.BASS_STREAM_AUTOFREE | BASSFlag.BASS_MIXER_PAUSE))
+                        {
+                            streams.Add(new mixerStreamClass(filename, i, MyDSPGain));
 
-                        BassMix.BASS_Mixer_ChannelSetSync(i, BASSSync.BASS_SYNC_END, 0, DelegadoEndSong, new IntPtr(0));
+                            BassMix.BASS_Mixer_ChannelSetSync(i, BASSSync.BASS_SYNC_END, 0, DelegadoEndSong, new IntPtr(0));
 
-                        updateTimer.Start();
+                            updateTimer.Start();
 
-                        BassMix.BASS_Mixer_ChannelPlay(i);
+                            BassMix.BASS_Mixer_ChannelPlay(i);
+                        }
+                        else { ok = false; }
                     }
-                    else { ok = false; }
                 }
 
 
@@ -164,8 +178,11 @@ namespace alleTia
 
         public void Stop(String filename)
         {
-            var iStream = getIndexStream(filename);
-            Stop(iStream);
+            lock (_bloqueo)
+            {
+                var iStream = getIndexStream(filename);
+                Stop(iStream);
+            }
         }
 
         public void Stop(int stream_index)
@@ -173,19 +190,22 @@ namespace alleTia
             // -1 means the file is not playing.
             if (stream_index == -1) { return; }
 
-            Bass.BASS_ChannelSlideAttribute(streams[stream_index].channel, BASSAttribute.BASS_ATTRIB_VOL, -1, fadeOnStop);
-
-            // Manual stops are queued as endings only when a listener is attached.
-            if (MixerAudioTerminado != null)
+            lock (_bloqueo)
             {
-                _terminoAudio = true;
-                _colaTerminado.Enqueue(streams[stream_index].filename);
-            }
+                Bass.BASS_ChannelSlideAttribute(streams[stream_index].channel, BASSAttribute.BASS_ATTRIB_VOL, -1, fadeOnStop);
 
-            //liberamos el stream.
-            Int32 canal = streams[stream_index].channel;
-            Bass.BASS_StreamFree(canal);
-            streams.RemoveAt(stream_index);
+                // Manual stops are queued as endings only when a listener is attached.
+                if (MixerAudioTerminado != null)
+                {
+                    _terminoAudio = true;
+                    _colaTerminado.Enqueue(streams[stream_index].filename);
+                }
+
+                //liberamos el stream.
+                Int32 canal = streams[stream_index].channel;
+                Bass.BASS_StreamFree(canal);
+                streams.RemoveAt(stream_index);
+            }
         }
 
         /// <summary>
@@ -194,14 +214,17 @@ namespace alleTia
         /// </summary>
         public void PlayStop(String filename)
         {
-            var iStream = getIndexStream(filename);
-            if (iStream == -1)
+            lock (_bloqueo)
             {
-                Play(filename);
-                return;
-            }
+                var iStream = getIndexStream(filename);
+                if (iStream == -1)
+                {
+                    Play(filename);
+                    return;
+                }
 
-            Stop(iStream);
+                Stop(iStream);
+            }
         }
 
         /// <summary>
@@ -249,70 +272,79 @@ namespace alleTia
             // Only data 0 is treated as a real end.
             if (data == 0)
             {
-                Int32 idx = getIndexStream(channel);
-
-                if (idx != -1)
+                lock (_bloqueo)
                 {
-                    try
+                    Int32 idx = getIndexStream(channel);
+
+                    if (idx != -1)
                     {
-                        // The next queued clip starts before this one is removed, so streams never
-                        // empties between clips of a sequence. The ending clip still counts toward
-                        // cantSimultaneos at this point.
-                        if (_pisadoresPendientes.Count > 0)
+                        try
                         {
-                            String archivo = _pisadoresPendientes.Dequeue();
-                            Play(archivo);
-                        }
+                            // The next queued clip starts before this one is removed, so streams never
+                            // empties between clips of a sequence. The ending clip still counts toward
+                            // cantSimultaneos at this point.
+                            if (_pisadoresPendientes.Count > 0)
+                            {
+                                String archivo = _pisadoresPendientes.Dequeue();
+                                Play(archivo);
+                            }
 
-                        if (MixerAudioTerminado != null)
+                            if (MixerAudioTerminado != null)
+                            {
+                                _colaTerminado.Enqueue(streams[idx].filename);
+                                _terminoAudio = true;
+                            }
+
+                            streams.RemoveAt(idx);
+
+                        }
+                        catch (Exception ex)
                         {
-                            _colaTerminado.Enqueue(streams[idx].filename);
-                            _terminoAudio = true;
+                            log.writeLine(String.Format("onEnd mixer: {0} {1}", ex.Source, ex.Message), LogType.Error);
                         }
-
-                        streams.RemoveAt(idx);
-
-                    }
-                    catch (Exception ex)
-                    {
-                        log.writeLine(String.Format("onEnd mixer: {0} {1}", ex.Source, ex.Message), LogType.Error);
-                    }
                     
+                    }
                 }
             }
         }
 
         private void timerUpdate_Tick(object sender, EventArgs e)
         {
-            if (_terminoAudio)
+            lock (_bloqueo)
             {
-                // While a sequence still has clips pending, endings stay queued and are reported
-                // together after the last clip ends.
-                if (_pisadoresPendientes.Count == 0)
+                if (_terminoAudio)
                 {
-                    while (_colaTerminado.Count > 0)
+                    // While a sequence still has clips pending, endings stay queued and are reported
+                    // together after the last clip ends.
+                    if (_pisadoresPendientes.Count == 0)
                     {
-                        var args2 = new MixerAudioTerminadoEventArgs(_colaTerminado.Dequeue());
-                        if (MixerAudioTerminado != null)
+                        while (_colaTerminado.Count > 0)
                         {
-                            MixerAudioTerminado(this, args2);
+                            var args2 = new MixerAudioTerminadoEventArgs(_colaTerminado.Dequeue());
+                            if (MixerAudioTerminado != null)
+                            {
+                                MixerAudioTerminado(this, args2);
+                            }
                         }
+
                     }
 
+                    _terminoAudio = false;
                 }
-
-                _terminoAudio = false;
             }
                 
             // The timer is stopped before the event is raised, so one run of clips reports this
             // once.
-            if (streams.Count == 0)
+            lock (_bloqueo)
             {
-                updateTimer.Stop();
-                var args = new MixerTodosTerminadosEventArgs();
-                if (MixerTerminaronTodos != null)
+                if (streams.Count == 0)
                 {
-                    MixerTerminaronTodos(this, args);
+                    updateTimer.Stop();
+                    var args = new MixerTodosTerminadosEventArgs();
+                    if (MixerTerminaronTodos != null)
+                    {
+                        MixerTerminaronTodos(this, args);
+                    }
                 }
             }
 
