@@ -141,11 +141,6 @@ namespace alleTia
                 filename = borraNumeroAdelante(filename);
 
                 string[] numero_cancion = filename.Split(new char[]{'-'});
-                string[] generos = null;
-                if (numero_cancion.Length > 0)
-                {
-                    generos = numero_cancion[0].Split(new char[]{'.'});
-                }
                 // Parts are counted from the end, so a dash inside the title shifts the result.
                 // "Artist - Song - Live" under mask 0 gives "Song".
                 int num = numero_cancion.Length - 2;
@@ -156,13 +151,14 @@ namespace alleTia
                     resultado=filename;
                     return resultado;
                 }
-                // The mask is the comboMask index. Indices 0 and 2 take the second-to-last part,
+                // The mask is the comboMask index. Indices 0, 2 and 3 take the second-to-last part,
                 // and 1, 4 and 5 take the last. A SelectedIndex of -1 falls to default and returns
                 // "".
                 switch (opcionMask)
                 {
                     case 0:
                     case 2:
+                    case 3:
                         resultado=numero_cancion[num].Trim();
                         break;
 
@@ -176,17 +172,6 @@ namespace alleTia
                         else
                         {
                             resultado=filename;
-                        }
-                        break;
-
-                    case 3:
-                        if (generos.Length > 1)
-                        {
-                            resultado = generos[1];
-                        }
-                        else
-                        {
-                            resultado = filename;
                         }
                         break;
 
@@ -351,19 +336,19 @@ namespace alleTia
                 switch (name)
                 {
                     case "tabWikiEspanol":
-                        buscarEnWikiEspanol();
+                        this.Invoke(new MethodInvoker(buscarEnWikiEspanol));
                         break;
                     case "tabWikiPortugues":
-                        buscarEnWikiPortugues();
+                        this.Invoke(new MethodInvoker(buscarEnWikiPortugues));
                         break;
                     case "tabWikiIngles":
-                        buscarEnWikiIngles();
+                        this.Invoke(new MethodInvoker(buscarEnWikiIngles));
                         break;
                     case "tabYouTube":
-                        buscarEnYouTube();
+                        this.Invoke(new MethodInvoker(buscarEnYouTube));
                         break;
                     case "tabGoogle":
-                        buscarEnGoogle();
+                        this.Invoke(new MethodInvoker(buscarEnGoogle));
                         break;
                     default:
                         this._listo = true;
