@@ -225,7 +225,10 @@ namespace alleTia
             // RunWorkerAsync throws while the worker is busy, so a running scan is asked to stop
             // first.
             if (backTags.IsBusy) backTags.CancelAsync();
-            while (backTags.CancellationPending) Application.DoEvents();
+            // The finishing scan clears _audiosConTags, so this folder's songs are put back after it.
+            var audios = new List<Audio>(_audiosConTags);
+            while (backTags.IsBusy) Application.DoEvents();
+            _audiosConTags = audios;
             backTags.RunWorkerAsync();
         }
 

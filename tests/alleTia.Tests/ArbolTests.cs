@@ -9,6 +9,11 @@ namespace alleTia.Tests
             string raiz = Carpetas();
             string rock = Path.Combine(raiz, "musica", "Rock");
             string a = Wav(rock, "a.wav", 3), b = Wav(rock, "b.wav", 3);
+            string pop = Path.Combine(raiz, "musica", "Pop"), p = Wav(pop, "p.wav", 3);
+            var marcas = new id3Tags(p);
+            marcas.readInformacion();
+            marcas.Intro = 2;
+            marcas.writeInformacion();
             UI(() =>
             {
                 var f = Abrir();
@@ -17,9 +22,12 @@ namespace alleTia.Tests
 
                 var carpeta = Nodo(arbol, rock);
                 Assert.Null(Nodo(arbol, a));
+                // two folders opened at once: the second's tags are read after the first's
                 carpeta.Expanded = true;
+                Nodo(arbol, pop).Expanded = true;
                 Assert.NotNull(Nodo(arbol, a));
                 Assert.Equal(3, Nodo(arbol, a).StateImageIndex);   // green flag
+                Assert.True(EsperarQue(() => Convert.ToString(Nodo(arbol, p)[arbol.colIntro]) == BassInterface.GetDurationStr(2)));
 
                 // a double-click adds the song, which turns celeste in the tree
                 Arbol(arbol).FocusedNode = Nodo(arbol, a);
