@@ -312,7 +312,7 @@ namespace alleTia.clases
             {
                 long posActual = Bass.BASS_ChannelGetPosition(streamCue);
                 long lenTotal = Bass.BASS_ChannelGetLength(streamCue);
-                long calc = posActual * 100 / lenTotal;
+                long calc = lenTotal > 0 ? posActual * 100 / lenTotal : 0;
                 posic = Convert.ToInt16(calc);
             }
             else
