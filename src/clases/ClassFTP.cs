@@ -193,7 +193,6 @@ namespace alleTia.clases
                 // Skips the upload while the thumbnail content is unchanged.
                 if (checkSum != _checkSum) //si es diferente a la que se subio, se sube, sino no.
                 {
-                    _checkSum = checkSum;
                     byte[] buffer = File.ReadAllBytes(ClassCover.urlMiniaturaLocal);
                 
                     FtpWebRequest request = WebRequest.Create(String.Format("ftp://{0}/{1}/{2}", ftpAddress, carpetaWebImagen, nombreImagenWeb)) as FtpWebRequest;
@@ -208,6 +207,7 @@ namespace alleTia.clases
                     Stream stream = request.GetRequestStream();
                     stream.Write(buffer, 0, buffer.Length);
                     stream.Close();
+                    _checkSum = checkSum;
                     stream.Flush(); //ojo aca
                 }
             }
@@ -259,13 +259,9 @@ namespace alleTia.clases
                         //evita repetir la subida del mismo link para el siguiente(para no lanzar la alerta innecesariamente)
                         string teoricoSiguiente = sr.ReadToEnd();
                         sr.Close();
-                        if (SiguienteEnviado != teoricoSiguiente)
-                        {
-                            SiguienteEnviado = teoricoSiguiente;
-                        }
-                        else return;
+                        if (SiguienteEnviado == teoricoSiguiente) return;
 
-                        byte[] buffer = System.Text.Encoding.UTF8.GetBytes(SiguienteEnviado);
+                        byte[] buffer = System.Text.Encoding.UTF8.GetBytes(teoricoSiguiente);
 
                         WebRequest request = WebRequest.Create(String.Format("ftp://{0}/{1}/{2}", ftpAddress, carpetaWebRDS, nombre));
 
@@ -275,6 +271,7 @@ namespace alleTia.clases
                         Stream stream = request.GetRequestStream();
                         stream.Write(buffer, 0, buffer.Length);
                         stream.Close();
+                        SiguienteEnviado = teoricoSiguiente;
                     }
                 }
             }
