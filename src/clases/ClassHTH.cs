@@ -44,8 +44,8 @@ namespace alleTia.clases
         public event EventHandler<YahooWeatherEventArgs> ClimaActualizadoEvent;
 
         /// <summary>
-        /// Holds one title per queued announcement, not one per clip. doPlay sends and removes the
-        /// first entry each time it starts a clip.
+        /// Holds one entry per queued clip: the title for an announcement's first clip and an empty
+        /// string for the rest. doPlay removes the first entry each time it starts a clip.
         /// </summary>
         private List<string> _textoHTHParaStreaming;
         /// <summary>
@@ -344,6 +344,7 @@ namespace alleTia.clases
                 log.writeLine(cancion, LogType.HTH);
 
                 _textoHTHParaStreaming.Add(cancion);
+                _textoHTHParaStreaming.Add("");
                 
                 iniciarPlaydeHTH();
 
@@ -436,6 +437,10 @@ namespace alleTia.clases
                 log.writeLine(temperatura, LogType.HTH);
 
                 _textoHTHParaStreaming.Add(temperatura);
+                if (oArchivoBajoCero != "")
+                {
+                    _textoHTHParaStreaming.Add("");
+                }
 
                 iniciarPlaydeHTH();
             }
@@ -574,7 +579,10 @@ namespace alleTia.clases
             // At most one title is sent and dropped for each clip started.
             if (_textoHTHParaStreaming.Count > 0)
             {
-                StreamingClass.EnviarTituloDeCancion(_textoHTHParaStreaming[0], SubTipo.Hora, false);
+                if (_textoHTHParaStreaming[0] != "")
+                {
+                    StreamingClass.EnviarTituloDeCancion(_textoHTHParaStreaming[0], SubTipo.Hora, false);
+                }
                 _textoHTHParaStreaming.RemoveAt(0);
 
             }
