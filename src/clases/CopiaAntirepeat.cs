@@ -161,11 +161,12 @@ namespace alleTia.clases
                 // Records the track in the history of every folder from the first level below
                 // folderMusica down to its own folder. With root C:\M and C:\M\Rock\80s\a.mp3, the
                 // path becomes "Rock\80s", and histories are written for C:\M\Rock and
-                // C:\M\Rock\80s. The root itself gets none.
+                // C:\M\Rock\80s. The root gets a history only for tracks directly in it.
                 string path = Path.GetDirectoryName(cancion).Replace(Properties.Settings.Default.folderMusica, "");
                 // Drops the leading separator left by Replace. A track directly in the root leaves
-                // an empty path, so Substring throws and the catch records nothing.
-                path = path.Substring(1, path.Length - 1);
+                // an empty path, whose one empty name makes the loop record the root itself.
+                if (path != "")
+                    path = path.Substring(1, path.Length - 1);
                 string[] Carpetas = path.Split(Path.DirectorySeparatorChar);
                 for (int i = 0; i < Carpetas.Length; i++)
                 {
