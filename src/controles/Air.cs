@@ -1276,6 +1276,7 @@ namespace alleTia.controles
 
             if (_TicksSilencio >= _TiempoEnSilencio)
             {
+                AtenuoActual(VelocSeparador_ms);
                 PlaySiguiente();
                 _TicksSilencio = 0;
                 picSilencio.Visible = false;
@@ -2386,7 +2387,12 @@ namespace alleTia.controles
             }
 
             Bitmap bmp = new Bitmap(WForm.Width, WForm.Height);
+            Image anterior = WForm.Image;
             WForm.Image = bmp;
+            if (anterior != null)
+            {
+                anterior.Dispose();
+            }
             Graphics g = Graphics.FromImage(bmp);
 
             // Bytes per pixel, then the x of the play head. A 10,000,000-byte track on a 283 px
@@ -2516,6 +2522,10 @@ namespace alleTia.controles
         /// </summary>
         private void AtenuoActual(int FadeOut_ms)
         {
+            if (_actual != null && _actual == _previa)
+            {
+                return; //el actual ya se esta atenuando
+            }
             bool musicaAumentarVeces;
             if (_previa != null)
             {

@@ -66,8 +66,8 @@ namespace alleTia.Tests
         }
 
         /// <summary>
-        /// Next (press and release) puts the queued song on air; a double-click on a row of the
-        /// play list plays that row now and takes it out of the list.
+        /// Next (press and release) puts the queued song on air, also when held past the mix point;
+        /// a double-click on a row of the play list plays that row now and takes it out of the list.
         /// </summary>
         [Fact]
         public void SiguienteYDobleClicCambianElTemaAlAire()
@@ -77,7 +77,16 @@ namespace alleTia.Tests
             UI(() => Sonando((f, aire) =>
             {
                 Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == dos));
+                // held past the mix point, Next leaves the song fading on air (here over 10 s) until
+                // it is released
+                Song primera = Actual(aire);
+                double cue = Bass.BASS_ChannelBytes2Seconds(primera.stream, primera.NextTrackPos);
+                Settings.Default.tiempoBotonSiguiente = 10000;
                 Llamar(aire, "botNext_MouseDown", null, null);
+                Assert.True(EsperarQue(() => Bass.BASS_ChannelGetPosition(primera.stream) == -1 ||
+                    Bass.BASS_ChannelBytes2Seconds(primera.stream, Bass.BASS_ChannelGetPosition(primera.stream)) > cue - 0.1, 8000));
+                Assert.NotEqual(-1, Bass.BASS_ChannelGetPosition(primera.stream));
+                Assert.Same(primera, Actual(aire));
                 Llamar(aire, "botNext_MouseUp", null, null);
                 Assert.Equal(dos, EnElAire(aire));
 
