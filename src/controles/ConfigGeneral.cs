@@ -211,6 +211,7 @@ namespace alleTia.controles
             }
             else
             {
+                tamanoInicial = Convert.ToInt16(spinRojos.EditValue);
                 saveDisco();
                 lr.Resize(Properties.Settings.Default.TamañoListaRoja);
             }

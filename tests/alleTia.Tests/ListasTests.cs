@@ -319,7 +319,11 @@ namespace alleTia.Tests
                 var tamaño = (DevExpress.XtraEditors.SpinEdit)Campo(Pagina<ConfigGeneral>(f, "navInicio"), "spinRojos");
                 tamaño.EditValue = 6m;
                 Assert.Equal(6, rojos.Cantidad);
-                Responder("Yes");   // "desea quitar 1 audios de la lista roja?"
+                Responder("No");    // "desea quitar 1 audios de la lista roja?"
+                tamaño.EditValue = 5m;
+                Assert.Equal(6, rojos.Cantidad);
+                Assert.Equal(6m, tamaño.EditValue);
+                Responder("Yes");
                 tamaño.EditValue = 5m;
                 Assert.Equal(5, rojos.Cantidad);
                 foreach (string t in new[] { b }.Concat(otras))
