@@ -17,7 +17,7 @@ namespace alleTia.controles
         /// This is raised by the Escuchar button with the URL or the line-in target to preview.
         /// </summary>
         public event EventHandler<CueEventArgs> CueEvent;
-        private bool cancela;
+        private bool cancela = true;
         #endregion
         public ConfigSatelite()
         {
@@ -150,9 +150,8 @@ namespace alleTia.controles
         }
         private void ConfigSatelite_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only Cancelar sets cancela, so a null Conn after closing means the edit was
-            // abandoned. Closing any other way leaves Conn holding whatever it had when the dialog
-            // opened.
+            // Only Guardar clears cancela, so a null Conn after closing means the edit was
+            // abandoned. Closing any other way than Guardar leaves Conn null.
             if (cancela)
                 Conn = null;
         }

@@ -109,9 +109,7 @@ namespace alleTia.controles
                 }
                 if (error != "")
                 {
-                    // Un cierre con la X de una conexión nueva también llega aquí, sin nombre.
-                    if (index > -1 || !string.IsNullOrWhiteSpace(conn.Url) || conn.LineInIndex > -1)
-                        datos.Mensaje(error);
+                    datos.Mensaje(error);
                     conexiones.Load();
                     llenarLista(index);
                     return;
