@@ -133,12 +133,17 @@ namespace alleTia.controles.Configurar
             this.checkSubirUltimas.Checked = Settings.Default.ftpSubirHisto;
             this.txtUltimasFTP.Text = Settings.Default.ftpHisto;
             // From here on, every upload result replaces the last-update text shown at load. Each
-            // Load adds another subscription.
+            // Load keeps a single subscription.
+            ClassFTP.EnviadoPorFTP -= new EventHandler<FTPEventArgs>(this.ClassCover_EnviadoPorFTP);
             ClassFTP.EnviadoPorFTP += new EventHandler<FTPEventArgs>(this.ClassCover_EnviadoPorFTP);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ClassFTP.EnviadoPorFTP -= new EventHandler<FTPEventArgs>(this.ClassCover_EnviadoPorFTP);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
