@@ -347,6 +347,8 @@ namespace alleTia.controles {
                             if (Renombrar != null)
                                 Renombrar.Invoke(this, new RenameEventArgs(fileName, lblNombre.Text, true));
                         }
+                    } else {
+                        lblNombre.Text = fileName;
                     }
                 } catch (Exception ex) {
                     datos.Mensaje("Error clonando lista\r\n" + ex.Message);
@@ -810,25 +812,27 @@ namespace alleTia.controles {
             } else {
                 ClassFuente obj = e.Data.GetData(typeof(ClassFuente)) as ClassFuente;
                 newIndex = _destino;
+                int origen = gridView1.GetDataSourceRowIndex(_origen);
+                int destino = _destino >= gridView1.DataRowCount ? dt.Count : gridView1.GetDataSourceRowIndex(_destino);
                 // Moving down, the copy goes in just after the target row first. The origin index
                 // is lower, so it is still valid for the removal. Example with 8 rows, origin 2
                 // and target 5: insert at 6, remove 2, and the item ends at index 5.
-                if (_origen < _destino) {
+                if (origen < destino) {
                     // A target on the last row, or on the empty area below it (DataRowCount),
                     // appends the item instead of inserting it.
-                    if (_destino + 1 >= gridView1.RowCount) {
+                    if (destino + 1 >= dt.Count) {
                         dt.Add(obj);
                         newIndex++;
                     }
                     else
-                        dt.Insert(_destino + 1, obj);
-                    dt.RemoveAt(_origen);
+                        dt.Insert(destino + 1, obj);
+                    dt.RemoveAt(origen);
                 } else {
                     // Moving up, inserting at the target pushes the original one place down, so it
                     // is removed at origin + 1. Example with origin 5 and target 2: insert at 2,
                     // the original is now at 6 and is removed there.
-                    dt.Insert(_destino, obj);
-                    dt.RemoveAt(_origen + 1);
+                    dt.Insert(destino, obj);
+                    dt.RemoveAt(origen + 1);
                 }
             }
             // SaveList runs after every drop, so the file on disk follows the grid at once.

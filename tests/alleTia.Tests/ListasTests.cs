@@ -105,6 +105,16 @@ namespace alleTia.Tests
                     Llamar(editor, "gridView1_KeyDown", vista, new KeyEventArgs(Keys.Delete));
                     Assert.Equal(new[] { c, b }, enDisco());
 
+                    // a sort button saves the order shown; a drag in the sorted view keeps every song
+                    Llamar(editor, "botOrdenarAZ_ItemClick", null, null);
+                    Assert.Equal(new[] { b, c }, enDisco());
+                    origen = grid.PointToClient(PuntoDeFila(grid, vista, 0));
+                    Llamar(editor, "gridView_MouseDown", vista, new MouseEventArgs(MouseButtons.Left, 1, origen.X, origen.Y, 0));
+                    Soltar(editor, grid, new DataObject(vista.GetRow(0)), PuntoDeFila(grid, vista, -1), DragDropEffects.Move);
+                    Assert.Equal(new[] { b, c }, enDisco());
+                    Llamar(editor, "botOrdenarZA_ItemClick", null, null);
+                    Assert.Equal(new[] { c, b }, enDisco());
+
                     // Renombrar asks for the new name
                     Responder("Save:" + nueva);
                     Llamar(editor, "botRename_ItemClick", null, null);

@@ -301,6 +301,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRow() { return GetRow(focused); }
 
+        /// <summary>The index in the data source of the row shown at rowHandle; -1 for no row.</summary>
+        public int GetDataSourceRowIndex(int rowHandle) { return IsValidRow(rowHandle) ? rows[rowHandle] : -1; }
+
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             return column == null ? null : GetValue(GetRow(rowHandle), column.FieldName);
