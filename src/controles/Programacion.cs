@@ -24,12 +24,13 @@ namespace alleTia.controles
         /// </summary>
         /// <returns></returns>
         DateTime getProximoComienzo(){
-            // Takes the first appointment of the active view, in the view's own order, that starts
-            // after datos.Now. DateTime.MaxValue means none was found.
-            foreach (Appointment a in this.schedulerControl1.ActiveView.GetAppointments())
-                if (a.Start >datos.Now)
-                    return a.Start;
-            return DateTime.MaxValue;
+            // Takes the earliest appointment in the storage for the week following datos.Now that
+            // starts after datos.Now. DateTime.MaxValue means none was found.
+            DateTime proximo = DateTime.MaxValue;
+            foreach (Appointment a in schedulerStorage1.GetAppointments(datos.Now, datos.Now.AddDays(7)))
+                if (a.Start >datos.Now && a.Start < proximo)
+                    proximo = a.Start;
+            return proximo;
         }
         /// <summary>
         /// obtiene el archivo con el que se debe completar. Ya sea carpeta o lista
@@ -173,6 +174,11 @@ namespace alleTia.controles
                 this.schedulerControl1.Storage.Appointments.Items.ReadXml(fileName);
             chHabilitado.Checked = Properties.Settings.Default.AutoMusica;
             }
+			catch (IOException)
+			{
+				this.schedulerControl1.Storage.Appointments.Clear();
+                Properties.Settings.Default.AutoMusica = false;
+			}
 			catch
 			{
 				if (File.Exists(fileName))
