@@ -403,7 +403,7 @@ namespace alleTia.controles
         private void SenialPerdida(int handle, int channel, int data, IntPtr user)
         {
             IsConectado = false;
-            pic.Image = null;
+            this.BeginInvoke((MethodInvoker)delegate() { pic.Image = null; });
         }
 
         private void backInicial_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -693,6 +693,7 @@ namespace alleTia.controles
                 else
                 {
                     Bass.BASS_ChannelSetAttribute(outputPlay, BASSAttribute.BASS_ATTRIB_VOL, (float)0);
+                    if (!backFadeOut.IsBusy) _fadeOutCompleto = true;
                 }
                 lblOnAir.BackColor = Color.Maroon;
                 lblOnAir.ForeColor = Color.DimGray;
