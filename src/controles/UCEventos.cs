@@ -241,6 +241,7 @@ namespace alleTia.controles
                 if (dt[f].Error)
                 {
                     dt.RemoveAt(f);
+                    f--;
                     fueBorrado = true;
                 }
             }
