@@ -175,7 +175,8 @@ namespace alleTia.controles
             {
                 miArtistica.IntBackColor = -16760768;
                 miArtistica.IntForeColor = -4128769;
-                saveDisco();
+                miArtistica.Save();
+                datos.DebeReleerArtisticos = true;
             }
 
             colorTexto.EditValue = miArtistica.ForeColor;
