@@ -159,6 +159,7 @@ namespace alleTia.forms
         {
             if (carpeta != "")
             {
+                botComenzar.Enabled = false;
                 leer();
                 Directory.CreateDirectory(carpeta_salida);
                 if (chkBorrarNoAudios.Checked)
@@ -192,6 +193,11 @@ namespace alleTia.forms
         private void backCopia_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progress.EditValue = 0;
+            if (e.Error != null)
+            {
+                Status.Text = "Error: " + e.Error.Message;
+                return;
+            }
             Status.Text = "Operación completada con exito.";
         }
     }
