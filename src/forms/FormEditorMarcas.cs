@@ -145,6 +145,11 @@ namespace alleTia.forms
             openFileDialog1.Multiselect = false;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                if (sinGuardar && datos.Pregunta("Guarda los cambios?") == DialogResult.Yes)
+                { GuardarEnDisco(false); }
+                else if (_actual != null)
+                { _actual.StopPlayback(); _actual.Dispose(); }
+                _actual = null;
                 Cancion = openFileDialog1.FileName;
                 checkVinetas();
                 setActual();
@@ -157,7 +162,7 @@ namespace alleTia.forms
         /// </summary>
         private void checkVinetas()
         {
-            if (Cancion.Contains("~"))
+            if (System.IO.Path.GetFileNameWithoutExtension(Cancion).Contains("~"))
             {
                 if (datos.Pregunta("Este archivo contiene viñetas (''~''), quiere guardar esta información en el IDv3 Tag del audio?") == DialogResult.Yes)
                 {
@@ -374,6 +379,8 @@ namespace alleTia.forms
                     else
                     {
                         marcaFinal = -1;
+                        finalSegundos = -1;
+                        remanenteSegundos = -1;
                     }
                 }
                 catch
@@ -432,7 +439,8 @@ namespace alleTia.forms
         /// <summary>
         /// The new name is the part before the first '~'. File.Copy does not overwrite, so if that
         /// name already exists nothing changes. Cancion and listeners are switched to the copy
-        /// before the old file is deleted; if that delete fails, the copy is deleted instead.
+        /// before the old file is deleted; if that delete fails, the copy is deleted instead and
+        /// Cancion and listeners are switched back to the old file.
         /// </summary>
         private void quitarViñeta()
         {
@@ -457,7 +465,11 @@ namespace alleTia.forms
                     System.IO.File.Delete(al);
                 }
                 catch
-                { System.IO.File.Delete(nombre); }
+                {
+                    System.IO.File.Delete(nombre);
+                    Cancion = al;
+                    if (Renombrar != null) { Renombrar(this, new RenameEventArgs(nombre, al)); }
+                }
             }
             catch
             { }
@@ -542,7 +554,9 @@ namespace alleTia.forms
                 return;
 
             Bitmap bmp = new Bitmap(WForm.Width, WForm.Height);
+            Image viejo = WForm.Image;
             WForm.Image = bmp;
+            if (viejo != null) { viejo.Dispose(); }
             Graphics g = Graphics.FromImage(bmp);
             // Same highlight colour for every position line.
             Pen p = new Pen(SystemColors.Highlight);

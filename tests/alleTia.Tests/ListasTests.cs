@@ -171,6 +171,22 @@ namespace alleTia.Tests
                 var fila = ((IList<TipoReproduccion>)Campo(lista, "dt"))[0];
                 Assert.Equal(Math.Round(tags.Intro, 0).ToString(), fila.IntroStr);
 
+                // a '~' in a folder's name is no mark in the song's name: its marks stay as they are
+                string tilde = Path.Combine(raiz, "con~tilde", "tema.wav");
+                Directory.CreateDirectory(Path.GetDirectoryName(tilde));
+                File.Copy(tema, tilde);
+                lista.AddDobleClick(tilde);
+                Assert.True(EsperarQue(() => Filas(lista).Count == 2));
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1")).FocusedRowHandle = 1;
+                Responder("Yes", "Yes");
+                Llamar(lista, "editarFinalDeCancionToolStripMenuItem_Click", null, EventArgs.Empty);
+                editor = (alleTia.forms.FormEditorMarcas)Campo(f, "editorMarcas");
+                Assert.True(EsperarQue(() => Campo(editor, "_actual") != null));
+                editor.Close();
+                var marcas = new id3Tags(tilde);
+                marcas.readInformacion();
+                Assert.Equal(tags.Intro, marcas.Intro);
+
                 // the player starts the song at its start mark and leaves it at its end mark
                 var aire = (Air)Campo(f, "aire1");
                 Comercial();
