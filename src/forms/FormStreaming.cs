@@ -551,6 +551,7 @@ namespace alleTia.forms
 
         private void InitializeComponent()
         {
+            components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormStreaming));
             tabControl = new XtraTabControl();
             image32 = new DevExpress.Utils.ImageCollection();
@@ -595,7 +596,7 @@ namespace alleTia.forms
             comboServidores = new ComboBoxEdit();
             labelseg = new LabelControl();
             botCerrar = new SimpleButton();
-            timer1 = new System.Windows.Forms.Timer();
+            timer1 = new System.Windows.Forms.Timer(components);
             panelControl3 = new PanelControl();
             backDetener = new BackgroundWorker();
             ((ISupportInitialize)tabControl).BeginInit();
