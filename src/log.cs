@@ -182,7 +182,7 @@ namespace alleTia
                                 {
                                     DateTime fecha = Convert.ToDateTime(s2[0].Replace("\0", ""));
 
-                                    if (desde.Date >= fecha.Date && hasta.Date <= fecha.Date)
+                                    if (d.Date == fecha.Date)
                                     {
                                         String texto = s2[2];
 
