@@ -41,19 +41,19 @@ namespace alleTia.clases
                 return "";
             }
             string[] files = Directory.GetFiles(Fuente, "*.*", SearchOption.AllDirectories);
-            foreach (string text in files)
+            foreach (string nombre in files)
             {
                 string[] extAudio = AudioExtensions.extAudio;
-                foreach (string b in extAudio)
+                foreach (string ext in extAudio)
                 {
                     // Runs once per extension comparison, which keeps the UI responsive while
                     // large folder trees are scanned.
                     Application.DoEvents();
                     // Only the path is lowercased, so every entry in extAudio must be lowercase
                     // and include the leading dot.
-                    if (Path.GetExtension(text.ToLower()) == b)
+                    if (Path.GetExtension(nombre.ToLower()) == ext)
                     {
-                        list.Add(text);
+                        list.Add(nombre);
                         break;
                     }
                 }
@@ -130,28 +130,28 @@ namespace alleTia.clases
             {
                 return list;
             }
-            string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
-            if (!Directory.Exists(text))
+            string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(folder);
             }
             // The record's name is the lowercased source path passed through CleanFileName with
             // "-".
-            string text2 = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
-            if (File.Exists(text2))
+            string outputFile = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+            if (File.Exists(outputFile))
             {
-                IEnumerable<string> source = File.ReadLines(text2);
-                List<string> list2 = source.ToList();
-                if (list.Count() > list2.Count())
+                IEnumerable<string> lineas = File.ReadLines(outputFile);
+                List<string> items = lineas.ToList();
+                if (list.Count() > items.Count())
                 {
-                    for (int i = 0; i < list2.Count; i++)
+                    for (int i = 0; i < items.Count; i++)
                     {
-                        list.Remove(list2[i]);
+                        list.Remove(items[i]);
                     }
                 }
                 else
                 {
-                    File.Delete(text2);
+                    File.Delete(outputFile);
                 }
             }
             // This count includes the song that is about to be picked.
@@ -168,23 +168,23 @@ namespace alleTia.clases
         {
             try
             {
-                string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
-                if (!Directory.Exists(text))
+                string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
+                if (!Directory.Exists(folder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(folder);
                 }
                 string directoryName = Path.GetDirectoryName(cancion);
-                string[] array = directoryName.Split(Path.DirectorySeparatorChar);
-                string text2 = "";
-                for (int i = 0; i < array.Length; i++)
+                string[] carpetas = directoryName.Split(Path.DirectorySeparatorChar);
+                string prefijo = "";
+                for (int i = 0; i < carpetas.Length; i++)
                 {
-                    text2 += array[i];
-                    string text3 = Path.Combine(text, datos.CleanFileName(text2.ToLower(), "-") + ".txt");
-                    if (File.Exists(text3))
+                    prefijo += carpetas[i];
+                    string outputFile = Path.Combine(folder, datos.CleanFileName(prefijo.ToLower(), "-") + ".txt");
+                    if (File.Exists(outputFile))
                     {
-                        QuitarCancion(text3, cancion);
+                        QuitarCancion(outputFile, cancion);
                     }
-                    text2 += "-";
+                    prefijo += "-";
                 }
             }
             catch
@@ -202,12 +202,12 @@ namespace alleTia.clases
             List<string> list = new List<string>();
             using (StreamReader streamReader = new StreamReader(filename))
             {
-                string text;
-                while ((text = streamReader.ReadLine()) != null)
+                string linea;
+                while ((linea = streamReader.ReadLine()) != null)
                 {
-                    if (text != cancion)
+                    if (linea != cancion)
                     {
-                        list.Add(text);
+                        list.Add(linea);
                     }
                 }
             }
@@ -247,24 +247,24 @@ namespace alleTia.clases
             try
             {
                 string biblioteca = biblio.getBiblioteca(Fuente);
-                string text = Path.GetDirectoryName(cancion).Replace(biblioteca, "");
-                if (text != "")
+                string path = Path.GetDirectoryName(cancion).Replace(biblioteca, "");
+                if (path != "")
                 {
                     // Drops the separator left in front once the root has been removed.
-                    text = text.Substring(1, text.Length - 1);
+                    path = path.Substring(1, path.Length - 1);
                 }
-                string[] array = text.Split(Path.DirectorySeparatorChar);
-                for (int i = 0; i < array.Length; i++)
+                string[] carpetas = path.Split(Path.DirectorySeparatorChar);
+                for (int i = 0; i < carpetas.Length; i++)
                 {
-                    string text3 = biblioteca + Path.DirectorySeparatorChar;
+                    string subPath = biblioteca + Path.DirectorySeparatorChar;
                     for (int j = 0; j <= i; j++)
                     {
-                        if (array[j] != "")
+                        if (carpetas[j] != "")
                         {
-                            text3 = text3 + array[j] + Path.DirectorySeparatorChar;
+                            subPath = subPath + carpetas[j] + Path.DirectorySeparatorChar;
                         }
                     }
-                    Asentar(Path.GetDirectoryName(text3), cancion);
+                    Asentar(Path.GetDirectoryName(subPath), cancion);
                     Application.DoEvents();
                 }
             }
@@ -275,24 +275,24 @@ namespace alleTia.clases
 
         private static void Asentar(string Fuente, string cancion)
         {
-            string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
-            if (!Directory.Exists(text))
+            string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(folder);
             }
-            string text2 = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
-            if (!File.Exists(text2))
+            string outputFile = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+            if (!File.Exists(outputFile))
             {
-                using (StreamWriter streamWriter = File.CreateText(text2))
+                using (StreamWriter streamWriter = File.CreateText(outputFile))
                 {
                     streamWriter.WriteLine(cancion);
                 }
             }
             else
             {
-                using (StreamWriter streamWriter2 = File.AppendText(text2))
+                using (StreamWriter streamWriter = File.AppendText(outputFile))
                 {
-                    streamWriter2.WriteLine(cancion);
+                    streamWriter.WriteLine(cancion);
                 }
             }
         }
@@ -303,19 +303,19 @@ namespace alleTia.clases
         /// </summary>
         private static List<string> borrarYaReproducidos_FromLista(string Fuente, List<string> list)
         {
-            string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Listas");
-            if (!Directory.Exists(text))
+            string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Listas");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(folder);
             }
-            string basePath = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+            string basePath = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
             if (File.Exists(basePath))
             {
-                IEnumerable<string> source = File.ReadLines(basePath);
-                List<string> list2 = source.ToList();
-                if (list.Count() > list2.Count())
+                IEnumerable<string> lineas = File.ReadLines(basePath);
+                List<string> items = lineas.ToList();
+                if (list.Count() > items.Count())
                 {
-                    foreach (string item in list2)
+                    foreach (string item in items)
                     {
                         if (list.Contains(item))
                         {
@@ -336,24 +336,24 @@ namespace alleTia.clases
         {
             if (cancion != null && Fuente != null && !cancion.ToLower().StartsWith("http://"))
             {
-                string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Listas");
-                if (!Directory.Exists(text))
+                string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Listas");
+                if (!Directory.Exists(folder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(folder);
                 }
-                string text2 = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
-                if (!File.Exists(text2))
+                string outputFile = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+                if (!File.Exists(outputFile))
                 {
-                    using (StreamWriter streamWriter = File.CreateText(text2))
+                    using (StreamWriter streamWriter = File.CreateText(outputFile))
                     {
                         streamWriter.WriteLine(cancion);
                     }
                 }
                 else
                 {
-                    using (StreamWriter streamWriter2 = File.AppendText(text2))
+                    using (StreamWriter streamWriter = File.AppendText(outputFile))
                     {
-                        streamWriter2.WriteLine(cancion);
+                        streamWriter.WriteLine(cancion);
                     }
                 }
             }
@@ -364,12 +364,12 @@ namespace alleTia.clases
         /// </summary>
         public static void AsentarIndice(string Fuente, int indice)
         {
-            string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
-            if (!Directory.Exists(text))
+            string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(folder);
             }
-            string path = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+            string path = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
             using (StreamWriter streamWriter = File.CreateText(path))
             {
                 streamWriter.WriteLine(indice);
@@ -378,12 +378,12 @@ namespace alleTia.clases
 
         public static int ObtenerIndice(string Fuente)
         {
-            string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
-            if (!Directory.Exists(text))
+            string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(folder);
             }
-            string path = Path.Combine(text, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
+            string path = Path.Combine(folder, datos.CleanFileName(Fuente.ToLower(), "-") + ".txt");
             int result;
             if (File.Exists(path))
             {
@@ -405,15 +405,15 @@ namespace alleTia.clases
         {
             try
             {
-                string text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
-                if (Directory.Exists(text))
+                string folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Carpetas");
+                if (Directory.Exists(folder))
                 {
-                    Directory.Delete(text, recursive: true);
+                    Directory.Delete(folder, recursive: true);
                 }
-                text = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
-                if (Directory.Exists(text))
+                folder = Path.Combine(Properties.Settings.Default.folderAntirepeat, "Indices");
+                if (Directory.Exists(folder))
                 {
-                    Directory.Delete(text, recursive: true);
+                    Directory.Delete(folder, recursive: true);
                 }
             }
             catch
