@@ -105,6 +105,16 @@ namespace alleTia.Tests
                     Llamar(editor, "gridView1_KeyDown", vista, new KeyEventArgs(Keys.Delete));
                     Assert.Equal(new[] { c, b }, enDisco());
 
+                    // a sort button saves the order shown; a drag in the sorted view keeps every song
+                    Llamar(editor, "botOrdenarAZ_ItemClick", null, null);
+                    Assert.Equal(new[] { b, c }, enDisco());
+                    origen = grid.PointToClient(PuntoDeFila(grid, vista, 0));
+                    Llamar(editor, "gridView_MouseDown", vista, new MouseEventArgs(MouseButtons.Left, 1, origen.X, origen.Y, 0));
+                    Soltar(editor, grid, new DataObject(vista.GetRow(0)), PuntoDeFila(grid, vista, -1), DragDropEffects.Move);
+                    Assert.Equal(new[] { b, c }, enDisco());
+                    Llamar(editor, "botOrdenarZA_ItemClick", null, null);
+                    Assert.Equal(new[] { c, b }, enDisco());
+
                     // Renombrar asks for the new name
                     Responder("Save:" + nueva);
                     Llamar(editor, "botRename_ItemClick", null, null);
@@ -160,6 +170,22 @@ namespace alleTia.Tests
                 Assert.InRange(tags.NextTrack - tags.Intro, 0.8, 1.5);
                 var fila = ((IList<TipoReproduccion>)Campo(lista, "dt"))[0];
                 Assert.Equal(Math.Round(tags.Intro, 0).ToString(), fila.IntroStr);
+
+                // a '~' in a folder's name is no mark in the song's name: its marks stay as they are
+                string tilde = Path.Combine(raiz, "con~tilde", "tema.wav");
+                Directory.CreateDirectory(Path.GetDirectoryName(tilde));
+                File.Copy(tema, tilde);
+                lista.AddDobleClick(tilde);
+                Assert.True(EsperarQue(() => Filas(lista).Count == 2));
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1")).FocusedRowHandle = 1;
+                Responder("Yes", "Yes");
+                Llamar(lista, "editarFinalDeCancionToolStripMenuItem_Click", null, EventArgs.Empty);
+                editor = (alleTia.forms.FormEditorMarcas)Campo(f, "editorMarcas");
+                Assert.True(EsperarQue(() => Campo(editor, "_actual") != null));
+                editor.Close();
+                var marcas = new id3Tags(tilde);
+                marcas.readInformacion();
+                Assert.Equal(tags.Intro, marcas.Intro);
 
                 // the player starts the song at its start mark and leaves it at its end mark
                 var aire = (Air)Campo(f, "aire1");
@@ -271,6 +297,13 @@ namespace alleTia.Tests
             Antirepeat.Reiniciar();
             Assert.Equal(temas, new Programer(rotDeListas).getAudios(1));
             Assert.Equal(new[] { temas[0] }, new Programer(rot).getAudios(1));
+            // a NextIndex past the end starts the rotation again at 1, and its time
+            // announcement stays an announcement in the file
+            string hora = Path.Combine(Settings.Default.folderListas, "h.rot");
+            File.WriteAllLines(hora, new[] { "[playlist]", "File1=.time", "Title1=HTH - Hora", "Lenght1=-1",
+                "File2=" + temas[0], "Title2=t1.wav", "Lenght2=-1", "NumberOfEntries=2", "NextIndex=5" });
+            Assert.Equal(new[] { "HTH - Hora" }, ClassM3U.getAudiosFromRot(hora, true));
+            Assert.Equal(new[] { "HTH - Hora", temas[0] }, ClassM3U.getAudiosFromSeq(hora));
         }
 
         [Fact]
@@ -312,7 +345,11 @@ namespace alleTia.Tests
                 var tamaño = (DevExpress.XtraEditors.SpinEdit)Campo(Pagina<ConfigGeneral>(f, "navInicio"), "spinRojos");
                 tamaño.EditValue = 6m;
                 Assert.Equal(6, rojos.Cantidad);
-                Responder("Yes");   // "desea quitar 1 audios de la lista roja?"
+                Responder("No");    // "desea quitar 1 audios de la lista roja?"
+                tamaño.EditValue = 5m;
+                Assert.Equal(6, rojos.Cantidad);
+                Assert.Equal(6m, tamaño.EditValue);
+                Responder("Yes");
                 tamaño.EditValue = 5m;
                 Assert.Equal(5, rojos.Cantidad);
                 foreach (string t in new[] { b }.Concat(otras))
