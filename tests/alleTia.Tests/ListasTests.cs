@@ -178,6 +178,8 @@ namespace alleTia.Tests
                 lista.AddDobleClick(tilde);
                 Assert.True(EsperarQue(() => Filas(lista).Count == 2));
                 ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(lista, "gridView1")).FocusedRowHandle = 1;
+                // the device warning, then a '~' question if one wrongly came; when none comes,
+                // the second answer goes to the question on closing the program
                 Responder("Yes", "Yes");
                 Llamar(lista, "editarFinalDeCancionToolStripMenuItem_Click", null, EventArgs.Empty);
                 editor = (alleTia.forms.FormEditorMarcas)Campo(f, "editorMarcas");
