@@ -353,7 +353,9 @@ namespace alleTia.Tests
                     "\r\nContent-Type: audio/mpeg\r\nice-name: Otra Radio\r\n\r\n");
                 red.Write(pedido, 0, pedido.Length);
                 var respuesta = new StringBuilder();
-                while (!respuesta.ToString().EndsWith("\r\n\r\n")) respuesta.Append((char)red.ReadByte());
+                red.ReadTimeout = 10000;
+                int letra;
+                while (!respuesta.ToString().EndsWith("\r\n\r\n") && (letra = red.ReadByte()) != -1) respuesta.Append((char)letra);
                 Assert.StartsWith("HTTP/1.0 200", respuesta.ToString());
                 hilo = new Thread(() =>
                 {
