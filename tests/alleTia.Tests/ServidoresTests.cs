@@ -161,7 +161,8 @@ namespace alleTia.Tests
                         {
                             fs.Show();
                             Llamar(fs, "botConnect_Click", null, EventArgs.Empty);
-                            Assert.True(EsperarQue(() => StreamingClass.Notificaciones.Any(n => n.Notificacion.StartsWith("Error de conexión"))));
+                            // read from a copy: the connecting worker adds to the list meanwhile
+                            Assert.True(EsperarQue(() => StreamingClass.Notificaciones.ToArray().Any(n => n.Notificacion.StartsWith("Error de conexión"))));
                             Assert.False(StreamingClass.IsConectado());
 
                             servidor.Password = "fuente";
