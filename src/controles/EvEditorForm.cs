@@ -434,9 +434,10 @@ namespace alleTia.controles
             {
                 case 0:
                     ev.Tipo = EventoAccion.ReproducirAudio;
-                    // Placeholder texts left by other actions ("HTH…", "Satelite…", "Pisar…") are
-                    // cleared, so they are not kept as a file path.
-                    if (textFuente.Text.StartsWith("HTH") || textFuente.Text.StartsWith("Satelite") || textFuente.Text.StartsWith("Pisar"))
+                    // Placeholder texts left by other actions ("HTH…", "Satelite…", "Pisar…") and
+                    // a satellite action's connections are cleared, so they are not kept as a file
+                    // path.
+                    if (textFuente.Text.StartsWith("HTH") || textFuente.Text.StartsWith("Satelite") || textFuente.Text.StartsWith("Pisar") || ev.Fuente == TipoFuente.Satelite)
                         ev.Archivo = "";
                     else
                         textFuente.Text = ev.Archivo;
@@ -782,6 +783,8 @@ namespace alleTia.controles
 
         private void comboPisarHTH_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Clearing the choice, as a file, list or folder pick does, keeps that pick.
+            if (comboPisarHTH.SelectedIndex < 0) return;
             if (radioIntro.SelectedIndex == 0)
                 ev.Fuente = TipoFuente.PisarIntro;
             else

@@ -374,11 +374,6 @@ namespace alleTia.controles
           _encenderTimerInmediatos = true;
         }
       }
-
-      // New entries are merged with those already in dt and sorted together, because
-      // RunWorkerCompleted replaces the whole contents.
-      this._lista.AddRange(this.dt);
-      this._lista.Sort();
     }
 
     /// <summary>
@@ -388,6 +383,10 @@ namespace alleTia.controles
     {
       try
       {
+        // New entries are merged with those in dt now, as a tanda batch may have completed since
+        // the worker started, and sorted together, because the whole contents are replaced.
+        this._lista.AddRange(this.dt);
+        this._lista.Sort();
         // Every music entry, old or new, sends a celeste notice on each rebuild.
         this.dt.Clear();
         foreach (TipoReproduccion tr in this._lista)
@@ -629,9 +628,6 @@ namespace alleTia.controles
       {
         System.Windows.Forms.Application.DoEvents();
       }
-
-      _listaTanda.AddRange(this.dt);
-      _listaTanda.Sort();
     }
 
     /// <summary>
@@ -639,6 +635,10 @@ namespace alleTia.controles
     /// </summary>
     private void backTandas_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      // Merged here with what dt holds now, so an event batch that completed since, or a worker
+      // that failed part way, loses none of the entries already listed.
+      _listaTanda.AddRange(this.dt);
+      _listaTanda.Sort();
       this.dt.Clear();
       foreach (TipoReproduccion tr in this._listaTanda)
       {
@@ -1032,7 +1032,7 @@ namespace alleTia.controles
         return;
 
       // Stopped during the scan and restarted at the end only while items remain. An empty list
-      // leaves it off until backEventos_RunWorkerCompleted starts it again with expiraEventos on.
+      // leaves it off until a batch's completion starts it again with its expiry on.
       this.timerExpira.Stop();
 
       if (this.dt.Count == 0)

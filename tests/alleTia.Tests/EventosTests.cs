@@ -115,6 +115,37 @@ namespace alleTia.Tests
         }
 
         /// <summary>
+        /// The editor keeps the source picked last: an audio chosen after a pisador's HTH stays the
+        /// event's file, and a satellite connection is not kept as the audio of a play action.
+        /// </summary>
+        [Fact]
+        public void ElEditorGuardaLaFuenteElegidaAlCambiarDeAccion()
+        {
+            string raiz = Carpetas();
+            string aviso = Wav(Path.Combine(raiz, "musica"), "aviso.wav", 2);
+            UI(() =>
+            {
+                using (var ed = new EvEditorForm(null, DateTime.Now, new List<string>()))
+                {
+                    var accion = (ImageComboBoxEdit)Campo(ed, "comboAccion");
+                    var ev = (EventoMaker)Campo(ed, "ev");
+                    accion.SelectedIndex = 8;
+                    ((ComboBoxEdit)Campo(ed, "comboPisarHTH")).SelectedIndex = 1;
+                    Responder("Open:" + aviso);
+                    Llamar(ed, "botAudio_Click", null, EventArgs.Empty);
+                    Assert.Equal(aviso, ev.Archivo);
+                    Assert.Equal(TipoFuente.Audio, ev.Fuente);
+
+                    accion.SelectedIndex = 4;
+                    Llamar(ed, "showNombres", "Otra radio");   // what botConexion_Click does with the pick
+                    accion.SelectedIndex = 0;
+                    Assert.Equal("", ev.Archivo);
+                    Assert.False(((SimpleButton)Campo(ed, "botGuardar")).Enabled);
+                }
+            });
+        }
+
+        /// <summary>
         /// Modificar, Borrar and Borrar Vencidos each rewrite eventos.xml; Eliminar in the editor
         /// of a new event leaves the events as they were.
         /// </summary>
@@ -278,6 +309,39 @@ namespace alleTia.Tests
                 lista.IngresarTandasInminentes(new List<TipoTanda> { tanda });
                 Assert.True(EsperarQue(() => vencidas == 1, 5000));
                 Assert.Equal(0, lista.CantEventos);
+                lista.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// A tanda and an event handed over together both stay in the events list, whichever
+        /// worker ends first; a tanda batch that fails leaves what the list held.
+        /// </summary>
+        [Fact]
+        public void UnaTandaYUnEventoEntregadosJuntosQuedanAmbosEnLaLista()
+        {
+            string raiz = Carpetas();
+            string spot = Wav(Path.Combine(raiz, "musica"), "spot.wav", 2);
+            string aviso = Wav(Path.Combine(raiz, "musica"), "aviso.wav", 2);
+            string m3u = Path.Combine(raiz, "tanda0000.m3u");
+            File.WriteAllText(m3u, spot + "\n");
+            Comercial();
+            UI(() =>
+            {
+                var lista = new ListaEventosReproduccion();
+                DateTime hora = DateTime.Now.AddMinutes(5);
+                lista.IngresarTandasInminentes(new List<TipoTanda> { new TipoTanda(m3u, DateTime.Today) { Horario = hora } });
+                System.Threading.Thread.Sleep(1000);   // the tanda's worker ends; its completion waits for this thread
+                lista.IngresarEventosInminentes(new List<EventoProximo> { new EventoProximo { Accion = EventoAccion.ReproducirAudio, Fuente = TipoFuente.Audio, Archivo = aviso, Horario = hora, Clave = "evento" } });
+                System.Threading.Thread.Sleep(1000);   // so does the event's, which began before the tanda was listed
+                Assert.True(EsperarQue(() => Items(lista).Count == 2, 5000));
+                Esperar(500);
+                Assert.Equal(new[] { aviso, spot }.OrderBy(a => a), Items(lista).Select(t => t.FileName).OrderBy(a => a));
+
+                lista.IngresarTandasInminentes(new List<TipoTanda> { new TipoTanda(m3u, DateTime.Today) { Horario = null } });
+                Assert.True(EsperarQue(() => !((BackgroundWorker)Campo(lista, "backTandas")).IsBusy, 5000));
+                Esperar(500);
+                Assert.Equal(2, Items(lista).Count);
                 lista.Dispose();
             });
         }
