@@ -55,8 +55,8 @@ namespace alleTia.clases
             
             try
             {
-                // Files by extension: .mp3, .wav and .wma keep the values in a user text frame
-                // named "alleTia". Every other type keeps them in the comment field.
+                // Files by extension: .mp3 and .wav keep the values in a user text frame named
+                // "alleTia". Every other type, .wma among them, keeps them in the comment field.
                 if (soportaId3v2(FileName))
                 {
                     leerId3v2();
@@ -331,7 +331,6 @@ namespace alleTia.clases
             {
                 case ".mp3":
                 case ".wav":
-                case ".wma":
                     return true;
                 default:
                     return false;

@@ -450,11 +450,12 @@ namespace alleTia.controles
         }
 
         // determina si una cancion es roja o celeste
-        private void setBandera(alleTia.clases.TipoReproduccion cancion)
+        private void setBandera(alleTia.clases.TipoReproduccion cancion, bool enProgramacion = false)
         {
             // Red takes precedence. Otherwise a track is celeste when its file is already in the
             // list as music, or is being programmed; if not, it is green. This runs before the
-            // track is added, so its own row is not counted.
+            // track is added, so its own row is not counted; a track the worker programs is
+            // itself in _audiosEnProgramacion, and that one entry is not counted either.
             if (rojos.esRoja(cancion.FileName))
             {
                 cancion.Flag = _imageRojo;
@@ -462,6 +463,7 @@ namespace alleTia.controles
             if (cancion.Flag != _imageRojo)
             {
                 var list = this.getCelestes(true);
+                if (enProgramacion) { list.Remove(cancion.FileName); }
                 var repetida = list.Contains(cancion.FileName);
                 if (repetida)
                 {
@@ -631,6 +633,7 @@ namespace alleTia.controles
 
         private bool borrarPisador()
         {
+            if (gridView1.FocusedRowHandle < 0) { return false; }
             if (!String.IsNullOrWhiteSpace(dt[gridView1.FocusedRowHandle].PisarCon))
             {
                 dt[gridView1.FocusedRowHandle].PisarCon = "";
@@ -848,6 +851,12 @@ namespace alleTia.controles
                             this.Insert(_destino + 1, row, false);
                         }
                         dt.RemoveAt(_origen);
+                        // Moving the head down changes the next track, so the owner is told.
+                        if (_origen == 0)
+                        {
+                            IsReady = false;
+                            avisarNuevoNext();
+                        }
                     }
                     else
                     {
@@ -1230,7 +1239,7 @@ namespace alleTia.controles
                             {
                                 if (PermiteRojos)
                                 {
-                                    this.setBandera(x);
+                                    this.setBandera(x, true);
                                 }
                                 else 
                                 { x.Flag = _imageVerde; }
@@ -1271,6 +1280,9 @@ namespace alleTia.controles
         private void backAdd_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             _audiosEnProgramacion.Clear();
+            // A worker that failed leaves no batch: nothing is added, as from a source without
+            // green songs.
+            if (e.Error != null) { _lista = new List<clases.TipoReproduccion>(); }
             // poneralFinal is decided once, before any insert. A batch either goes entirely to the
             // end or is inserted in order starting at focusIndex, which moves forward by one per
             // track.

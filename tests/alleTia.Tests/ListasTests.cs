@@ -189,6 +189,15 @@ namespace alleTia.Tests
                 marcas.readInformacion();
                 Assert.Equal(tags.Intro, marcas.Intro);
 
+                // a WMA keeps the marks too
+                string wma = Path.Combine(raiz, "musica", "tono.wma");
+                File.Copy(Path.Combine(Raiz, "tests", "alleTia.Tests", "datos", "tono.wma"), wma);
+                var escritas = new id3Tags(wma) { Intro = 0.25 };
+                escritas.writeInformacion();
+                var leidas = new id3Tags(wma);
+                leidas.readInformacion();
+                Assert.Equal(0.25, leidas.Intro);
+
                 // the player starts the song at its start mark and leaves it at its end mark
                 var aire = (Air)Campo(f, "aire1");
                 Comercial();
@@ -421,6 +430,7 @@ namespace alleTia.Tests
             string raiz = Carpetas();
             string musica = Path.Combine(raiz, "musica");
             string a = Wav(musica, "a.wav", 3), b = Wav(musica, "b.wav", 3), c = Wav(musica, "c.wav", 3), d = Wav(musica, "d.wav", 3);
+            string[] largos = { Wav(musica, "uno.wav", 20), Wav(musica, "dos.wav", 20), Wav(musica, "tres.wav", 20) };
             ClassM3U.saveAsM3U(Path.Combine(Settings.Default.folderListas, "favoritos.m3u"), new List<string> { d });
             UI(() =>
             {
@@ -462,6 +472,25 @@ namespace alleTia.Tests
 
                 lista.Clear();
                 Assert.Empty(Filas(lista));
+                // Shift+Delete takes the pisador off the focused row: with no row, nothing happens
+                Llamar(lista, "gridView1_KeyDown", vista, new KeyEventArgs(Keys.Delete | Keys.Shift));
+
+                // with red songs allowed, a song is green the first time and celeste when repeated
+                Llamar(lista, "permitirRojosToolStripMenuItem_Click", null, EventArgs.Empty);
+                lista.AddDobleClick(a);
+                lista.AddDobleClick(a);
+                Assert.True(EsperarQue(() => Filas(lista).Count == 2));
+                Assert.Equal(new[] { 0, 1 }, ((IList<TipoReproduccion>)Campo(lista, "dt")).Select(t => t.Flag));
+                lista.Clear();
+
+                // the next song dragged down: the player takes the new first row as its next
+                var aire = Sonar(f, largos);
+                Assert.True(EsperarQue(() => ((TipoReproduccion)Campo(aire, "myNext"))?.FileName == largos[1]));
+                var primera = grid.PointToClient(PuntoDeFila(grid, vista, 0));
+                Llamar(lista, "gridView1_MouseDown", vista, new MouseEventArgs(MouseButtons.Left, 1, primera.X, primera.Y, 0));
+                Soltar(lista, grid, new DataObject(vista.GetRow(0)), PuntoDeFila(grid, vista, 1), DragDropEffects.Move);
+                Assert.Equal(new[] { largos[2], largos[1] }, Filas(lista));
+                Assert.Equal(largos[2], ((TipoReproduccion)Campo(aire, "myNext")).FileName);
                 Cerrar(f);
             });
         }
